@@ -1,0 +1,39 @@
+/*
+ * Creates a package part that links itself to the presentation part. The constructor takes the
+ * next document-level relationship id and adds the part to the current package's part list.
+ * CreatePartRelationship later records an internal relationship on the presentation part that
+ * points to this part.
+ */
+using System;
+using BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PackageParts;
+using BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities;
+
+namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PresentationParts
+{
+    public abstract class PresentationMLPresentationPropPart : PresentationMLPresentationPart
+    {
+        /// <summary>
+        /// The id comes from the shared document counter, so PackageUtility.ResetIds must run
+        /// between conversions for numbering to restart at rId1.
+        /// </summary>
+        protected PresentationMLPresentationPropPart()
+        {
+            _RelationId = PackageUtility.GenerateDocumentRelId();
+            PresentationMLPackage.Current.Parts.Add(this);
+        }
+
+        protected override void CreatePartRelationship()
+        {
+            // Both part URIs get a "c:" prefix so they become absolute URIs, which MakeRelativeUri
+            // needs. The fake root drops out of the relative result.
+            Uri PresentationUri = new Uri("c:" + PresentationMLPresentation.GetInstance().uri);
+            Uri handoutUri = new Uri("c:" + uri);
+
+            Uri relativeUri = PresentationUri.MakeRelativeUri(handoutUri);
+            // _RelationType is inherited and is used exactly as it is set on this instance.
+            PresentationMLPresentation.GetInstance().PhysicalPart.CreateRelationship(relativeUri,
+                System.IO.Packaging.TargetMode.Internal, _RelationType, _RelationId);
+        }
+    }
+     
+}

@@ -1,0 +1,43 @@
+using System.Xml;
+
+using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Utilities;
+
+namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.SettingsElements.Items
+{
+    public abstract class SettingsElement : IElement
+    {
+        private string _tageName;
+        public string TagName
+        {
+            get
+            {
+                return _tageName;
+            }
+        }
+
+        protected SettingsElement(string tagName)
+        {
+            this._tageName = tagName;
+        }
+
+        /// <summary>
+        /// Generates the specified parent.
+        /// </summary>
+        /// <param name="parent">The parent.</param>
+        /// <returns>result xml node list</returns>
+        public virtual XmlNode Generate(XmlNode parent)
+        {
+            XmlNode Node = null;
+            // With a null parent nothing is created and null is returned. Otherwise the node is
+            // appended last, so elements appear in the order they are generated.
+            if (parent != null)
+            {
+                Node = XmlUtility.CreateNode(parent, _tageName);
+                parent.AppendChild(Node);
+            }
+
+            return Node;
+        }
+    }
+
+}
