@@ -1133,7 +1133,7 @@ namespace TwDsUi.ViewModels
         #endregion
 
         #region 文字補正
-        private Visibility CharacterCorrectionVisibility
+        public Visibility CharacterCorrectionVisibility
         {
             get
             {
