@@ -3,6 +3,9 @@ using System.Windows.Threading;
 
 using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 
+// Names the class the Burn engine's managed host creates from this assembly.
+[assembly: BootstrapperApplication(typeof(Drarivan.Installer.MainApp))]
+
 namespace Drarivan.Installer
 {
     /// <summary>

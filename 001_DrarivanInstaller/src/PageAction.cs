@@ -78,12 +78,9 @@ namespace Drarivan.Installer
         /// </summary>
         private void Page_Loaded(object sender, System.Windows.RoutedEventArgs _e)
         {
-            // PackageInfo and BundleInfo are only read here. In other actions they stay null, so
-            // handlers that index them rely on install-only paths.
-            if (Action == LaunchAction.Install)
-            {
-                ReadXMLData();
-            }
+            // PackageInfo and BundleInfo are only read here, for every action, because
+            // ExecutePackageBegin indexes them during install, repair and uninstall alike.
+            ReadXMLData();
 
             var status = Enum.GetName(typeof(LaunchAction), Action);
             Status.Text = string.Format("Initializing {0} process", status);
@@ -317,7 +314,7 @@ namespace Drarivan.Installer
             if (Action != LaunchAction.Uninstall)
             {
                 // Integer arithmetic: 3000 of 12000 bytes gives 25. Uninstall is excluded because
-                // CurrentPackage and PackageInfo are unset then.
+                // it adds no file sizes; the engine's execute progress drives the bar then.
                 Manager.Dispatcher.Invoke<double>(() => { return Progress.Value = 100 * CurrentFileProgress / PackageInfo[CurrentPackage].InstallSize; });
             }
 
