@@ -4,6 +4,7 @@
  * children to the returned node.
  */
 using System.Xml;
+using BrineRia.IxriLio.OXML.Converters.PresentationML.Elements;
 
 namespace BrineRia.IxriLio.OXML.Converters.PresentationML
 {

@@ -150,12 +150,12 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
                 if (theParts[i] is PresentationMLTheme)
                 {
                     themes.Add(theParts[i]);
-                    theParts.RemoveAt(i);
+                    theParts.RemoveAt(i--);
                 }
-                if (theParts[i] is PresentationMLSlideLayout)
+                else if (theParts[i] is PresentationMLSlideLayout)
                 {
                     slideLayouts.Add(theParts[i]);
-                    theParts.RemoveAt(i);
+                    theParts.RemoveAt(i--);
                 }
             }
             foreach (PresentationMLPresentationPart part in themes)

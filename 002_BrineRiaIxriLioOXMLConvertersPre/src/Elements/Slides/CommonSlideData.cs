@@ -6,8 +6,6 @@
 using System;
 using System.Xml;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities;
-using BrineRia.IxriLio.OXML.Converters.PresentationML.Exceptions;
-using BrineRia.IxriLio.OXML.Converters.PresentationML.Enums;
 
 namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides
 {

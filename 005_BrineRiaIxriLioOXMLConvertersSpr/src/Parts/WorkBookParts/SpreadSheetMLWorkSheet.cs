@@ -198,22 +198,24 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.WorkBookParts
             if (columnsInfo.Count > 0)
                 _LastCol = columnsInfo[columnsInfo.Count - 1].MaximumColumn;
 
-            // Each block below adds its element under the document element in turn, so moving a
-            // block changes where its element appears in the worksheet.
-            XmlNode xDimension = XmlUtility.AddChildToNode(_Doc.DocumentElement, "dimension");
-            XmlUtility.AddAttributeToNode(xDimension, "ref", ConvertColRowToDimensionRef(_LastCol, _LastRow));
-
-            XmlNode xSheetFormatPr = XmlUtility.AddChildToNode(_Doc.DocumentElement, "sheetFormatPr");
-            XmlUtility.AddAttributeToNode(xSheetFormatPr, "defaultRowHeight", "15");
-
+            // Each block below adds its element under the document element in turn, so the blocks
+            // follow the element order of the worksheet schema.
             if (_Properties != null)
             {
                 _Properties.Generate(_Doc.DocumentElement);
             }
 
+            XmlNode xDimension = XmlUtility.AddChildToNode(_Doc.DocumentElement, "dimension");
+            XmlUtility.AddAttributeToNode(xDimension, "ref", ConvertColRowToDimensionRef(_LastCol, _LastRow));
+
             if (_SheetFormatProperties != null)
             {
                 _SheetFormatProperties.Generate(_Doc.DocumentElement);
+            }
+            else
+            {
+                XmlNode xSheetFormatPr = XmlUtility.AddChildToNode(_Doc.DocumentElement, "sheetFormatPr");
+                XmlUtility.AddAttributeToNode(xSheetFormatPr, "defaultRowHeight", "15");
             }
 
             if (columnsInfo.Count > 0)
@@ -226,19 +228,6 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.WorkBookParts
             }
 
             _Data.Generate(_Doc.DocumentElement);
-
-            // tableParts is written only when at least one sheet part was a table, and its count
-            // equals the number of tablePart entries.
-            if (_Tables.Count > 0)
-            {
-                XmlNode _TableParts = XmlUtility.AddChildToNode(_Doc.DocumentElement, "tableParts");
-                XmlUtility.AddAttributeToNode(_TableParts, "count", _Tables.Count.ToString());
-                foreach (SpreadSheetMLTable t in _Tables)
-                {
-                    XmlNode _TablePart = XmlUtility.AddChildToNode(_TableParts, "tablePart");
-                    XmlUtility.AddAttributeToNode(_TablePart, "r:id", t.RelationId);
-                }
-            }
 
             if (_MergeCells != null)
             {
@@ -257,23 +246,36 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.WorkBookParts
                 _PageMargins.Generate(_Doc.DocumentElement);
             }
 
-            if (_HeaderFooter != null)
-            {
-                _HeaderFooter.Generate(_Doc.DocumentElement);
-            }
-
             if (_PageSetup != null)
             {
                 _PageSetup.Generate(_Doc.DocumentElement);
             }
 
-            // Anchors are adjusted before the drawing part is created. The drawing reference is
-            // the last element this method writes.
+            if (_HeaderFooter != null)
+            {
+                _HeaderFooter.Generate(_Doc.DocumentElement);
+            }
+
+            // Anchors are adjusted before the drawing part is created. The drawing reference comes
+            // before the table parts, the last element this method writes.
             if (_DrawingPart != null)
             {
                 _DrawingPart.AdjustAnchorValue();
                 _DrawingPart.CreatePart();
                 _DrawingPart.DrawingElement.Generate(_Doc.DocumentElement);
+            }
+
+            // tableParts is written only when at least one sheet part was a table, and its count
+            // equals the number of tablePart entries.
+            if (_Tables.Count > 0)
+            {
+                XmlNode _TableParts = XmlUtility.AddChildToNode(_Doc.DocumentElement, "tableParts");
+                XmlUtility.AddAttributeToNode(_TableParts, "count", _Tables.Count.ToString());
+                foreach (SpreadSheetMLTable t in _Tables)
+                {
+                    XmlNode _TablePart = XmlUtility.AddChildToNode(_TableParts, "tablePart");
+                    XmlUtility.AddAttributeToNode(_TablePart, "r:id", t.RelationId);
+                }
             }
         }
 

@@ -2,6 +2,7 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.WorkSheetParts
 {
     using System;
     using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.PackageParts;
+    using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.WorkBookParts;
     using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Utilities;
 
     /// <summary>
@@ -9,6 +10,8 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.WorkSheetParts
     /// </summary>
     public class SpreadSheetMLWorkSheetPart : SpreadSheetMLPart
     {
+        protected string _Name;
+
         /// <summary>
         /// Initializes a new instance of the <see cref="SpreadSheetMLWorkSheetPart"/> class.
         /// </summary>
@@ -19,6 +22,17 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.WorkSheetParts
             _uri = new Uri(String.Format("/xl/worksheets/sheet{0}.xml", _Id), UriKind.Relative);
             _ContentType = Constants.ContentTypes.WorkSheetContentType;
             _RelationType = Constants.Namespaces.WorkSheetRelationshipNamespace;
+            _RelationId = SpreadSheetMLWorkBook.Current.CurrentSheet.GenerateWorkSheetRelID();
+        }
+
+        /// <summary>
+        /// Relates the part to the sheet being written (the current sheet).
+        /// </summary>
+        protected override void CreatePartRelationship()
+        {
+            SpreadSheetMLWorkSheet sheet = SpreadSheetMLWorkBook.Current.CurrentSheet;
+            sheet.AssertPhysicalPart();
+            CreateRelationshipFrom(sheet.PhysicalPart);
         }
 
         /// <summary>
