@@ -210,7 +210,8 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
 
                     pPrElement = pPr.Generate(element);
                 }
-                pPrElement.AppendChild(pStyleElement);
+                // w:pStyle is the first child of w:pPr in the schema sequence.
+                pPrElement.PrependChild(pStyleElement);
             }
 
             #endregion

@@ -94,16 +94,17 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.SettingsEle
             if (this._defaultTab != null || this._isMirror != null || this._evenOddHeaders != null || this._displayBackgroundShape != null)
             {
                 // Each setting is appended to parent as it is generated, so this order is the
-                // element order in the output: even/odd headers, background shape, default tab,
-                // mirror margins.
-                if (this._evenOddHeaders != null)
-                {
-                    this._evenOddHeaders.Generate(parent);
-                }
-
+                // element order in the output, the schema sequence for w:settings: background
+                // shape, mirror margins, default tab, even/odd headers.
                 if (this._displayBackgroundShape != null)
                 {
                     this._displayBackgroundShape.Generate(parent);
+                }
+
+                // Setting of Mirror Margins
+                if (this._isMirror != null)
+                {
+                    mirrorNode = this._isMirror.Generate(parent);
                 }
 
                 if (this._defaultTab != null)
@@ -111,10 +112,9 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.SettingsEle
                     this._defaultTab.Generate(parent);
                 }
 
-                // Setting of Mirror Margins
-                if (this._isMirror != null)
+                if (this._evenOddHeaders != null)
                 {
-                    mirrorNode = this._isMirror.Generate(parent);
+                    this._evenOddHeaders.Generate(parent);
                 }
 
               

@@ -56,8 +56,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElemen
             // The w:name value reuses the style id, so renaming through StyleId changes both.
             XmlUtility.AddAttributeToNode(node, "w:styleId", _styleId);
 
-            // This name node is created from the parent node, not from the style node.
-            XmlNode nameNode = XmlUtility.CreateNode(parent, "w:name");
+            XmlNode nameNode = XmlUtility.AddChildToNode(node, "w:name");
             XmlUtility.AddAttributeToNode(nameNode, "w:val", _styleId );
             
             return node;

@@ -1,5 +1,5 @@
 using System;
-using System.Runtime.Serialization.Formatters.Binary;
+using Force.DeepCloner;
 using System.Xml;
 using System.IO;
 
@@ -172,12 +172,8 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.NumberingEl
         //This method is used to create deep copy of this object
         public Object Clone()
         {
-            BinaryFormatter BinFmt = new BinaryFormatter();
-            MemoryStream stream = new MemoryStream();
-            BinFmt.Serialize(stream, this);
-            // The stream is rewound so deserialization reads from the first byte written.
-            stream.Position = 0;
-            return BinFmt.Deserialize(stream);
+            // DeepCloner copies the whole object graph, as the serialize/deserialize round trip did.
+            return this.DeepClone();
         }
         #endregion
 	}

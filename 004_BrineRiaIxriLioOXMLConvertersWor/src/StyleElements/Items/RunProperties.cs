@@ -148,6 +148,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElemen
             if (_textStretch != null) { _textStretch.Generate(xnRunProperty); }
             if (_VerticalPosition != null) { _VerticalPosition.Generate(xnRunProperty); }
             if (_Size != null) { _Size.Generate(xnRunProperty); }
+            if (_BackGround != null) { _BackGround.Generate(xnRunProperty); }
             if (_UnderLine != null) { _UnderLine.Generate(xnRunProperty); }
             if (_shading != null) { _shading.Generate(xnRunProperty); }
             if (_VerticalAlignment != null) { _VerticalAlignment.Generate(xnRunProperty); }

@@ -112,16 +112,11 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
             GenerateDefaultMargins();
             // tblPr is always written, even when no other child is set.
             XmlNode node = base.Generate(parent);
-            // Children are appended in the order of these calls; moving a block changes their
-            // order in the output.
+            // Children are appended in the order of these calls, the schema sequence for w:tblPr:
+            // tblW, jc, tblInd, tblBorders, tblLayout, tblCellMar.
             if (_width != null)
             {
                 _width.Generate(node);
-            }
-
-            if (_borders != null)
-            {
-                _borders.Generate(node);
             }
 
             if (_alignment != null)
@@ -132,6 +127,11 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
             if (_indent != null)
             {
                 _indent.Generate(node);
+            }
+
+            if (_borders != null)
+            {
+                _borders.Generate(node);
             }
 
             if (_layout != null)
