@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Packaging;
+using System.Linq;
+using System.Xml.Linq;
+using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElements;
+using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElements.Tables;
+using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.NumberingElements.Items;
+using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElements.Items;
+using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts;
+using Xunit;
+using static OXMLConverters.Tests.Docx.DocxTestPackage;
+
+namespace OXMLConverters.Tests.Docx
+{
+    /// <summary>The rules, branches and error paths that the jobs rest on.</summary>
+    [Collection("Docx")]
+    public class DocumentRulesTests
+    {
+        [Fact]
+        public void Sections_EarlierOnesEndInAParagraphTheLastClosesTheBody()
+        {
+            using (Package package = Build(doc =>
+            {
+                doc.AddContent(new Paragraph("first"));
+                Section second = new Section();
+                second.PageNumberingSettings = new PageNumbering(3);
+                second.SectionColumns.Count = 2;
+                doc.AddSection(second);
+                doc.AddContent(new Paragraph("second"));
+            }))
+            {
+                XElement[] children = Body(package).Elements().ToArray();
+                Assert.Equal(new[] { "p", "p", "p", "sectPr" }, children.Select(e => e.Name.LocalName));
+                XElement firstSection = children[1].Element(W + "pPr").Element(W + "sectPr");
+                Assert.Null(firstSection.Element(W + "pgNumType"));
+                Assert.Null(firstSection.Element(W + "cols"));
+                Assert.Equal("3", (string)children[3].Element(W + "pgNumType").Attribute(W + "start"));
+                Assert.Equal("2", (string)children[3].Element(W + "cols").Attribute(W + "num"));
+            }
+        }
+
+        [Fact]
+        public void EmptyDocument_StillHoldsAParagraphAndTheSectionProperties()
+        {
+            using (Package package = Build(doc => { }))
+            {
+                Assert.Equal(new[] { "p", "sectPr" }, Body(package).Elements().Select(e => e.Name.LocalName));
+                // With no style added, the styles part defines Normal.
+                XElement style = Xml(TargetOfType(package, "styles")).Root.Element(W + "style");
+                Assert.Equal("Normal", (string)style.Attribute(W + "styleId"));
+            }
+        }
+
+        [Fact]
+        public void FinalizePackage_LeavesNothingOfTheLastDocumentForTheNext()
+        {
+            Build(doc =>
+            {
+                DocumentJobsTests.AddList(doc, new Level(0, BulletsTypes.Decimal), "listed");
+                TextRun run = new TextRun { Properties = new RunProperties { Fonts = new RunFonts() } };
+                run.Properties.Fonts.TextRunFont = new BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElements.Font();
+                run.Properties.Fonts.AsciiFont = "Courier New";
+                run.RunContents.Add(new RunText("x"));
+                Paragraph p = new Paragraph();
+                p.AddTextRun(run);
+                doc.AddContent(p);
+            }).Close();
+            using (Package package = Build(doc => doc.AddContent(new Paragraph("plain"))))
+            {
+                Assert.Equal("plain", Body(package).Descendants(W + "t").Single().Value);
+                Assert.Empty(MainPart(package).GetRelationshipsByType(R.NamespaceName + "/numbering"));
+                Assert.Empty(Xml(TargetOfType(package, "fontTable")).Root.Elements());
+                Assert.Equal("prId0", package.GetRelationshipsByType(R.NamespaceName + "/officeDocument").Single().Id);
+            }
+        }
+
+        [Fact]
+        public void LevelClone_IsADeepCopy()
+        {
+            Level level = new Level(1, BulletsTypes.Decimal);
+            Level copy = (Level)level.Clone();
+            copy.LevelTextprop.Value = "%2)";
+            copy.LevelParagraphProp.Indent = null;
+            Assert.Equal(1, copy.Index);
+            Assert.Equal("%2.", level.LevelTextprop.Value);
+            Assert.NotNull(level.LevelParagraphProp.Indent);
+        }
+
+        [Fact]
+        public void Hyperlink_MalformedTargetFallsBackToBlankAndParentPartHoldsTheRelationship()
+        {
+            using (Package package = Build(doc =>
+            {
+                WordProcessingMLHeader header = new WordProcessingMLHeader();
+                TextRun inHeader = new TextRun();
+                inHeader.Hyperlink = new WordProcessingMLHyperlink("https://example.com/h");
+                inHeader.Hyperlink.ParentPart = header;
+                inHeader.RunContents.Add(new RunText("h"));
+                Paragraph hp = new Paragraph();
+                hp.AddTextRun(inHeader);
+                header.AddContent(hp);
+                doc.CurrentSection.HeaderReferences.Add(new HeaderReference(HeaderFooterReferenceType.Default, header.RelationId));
+
+                TextRun broken = new TextRun();
+                broken.Hyperlink = new WordProcessingMLHyperlink("no link here");
+                broken.RunContents.Add(new RunText("b"));
+                Paragraph p = new Paragraph();
+                p.AddTextRun(broken);
+                doc.AddContent(p);
+            }))
+            {
+                PackagePart main = MainPart(package);
+                string brokenId = (string)Body(package).Descendants(W + "hyperlink").Single().Attribute(R + "id");
+                Assert.Equal("about:blank", main.GetRelationship(brokenId).TargetUri.OriginalString);
+                PackagePart header = TargetOfType(package, "header");
+                string headerLinkId = (string)Xml(header).Root.Descendants(W + "hyperlink").Single().Attribute(R + "id");
+                Assert.Equal("https://example.com/h", header.GetRelationship(headerLinkId).TargetUri.OriginalString);
+                Assert.False(main.RelationshipExists(headerLinkId));
+            }
+        }
+
+        [Fact]
+        public void HeaderStyle_WhenSetReplacesParagraphPropertiesAndAddsNoDefaultStyles()
+        {
+            using (Package package = Build(doc =>
+            {
+                WordProcessingMLHeader header = new WordProcessingMLHeader();
+                header.Style = new PStyle("Custom");
+                Paragraph p = new Paragraph("top");
+                p.Properties = new ParagraphProperties { Justifyprop = new Justify(JustifyType.right) };
+                header.AddContent(p);
+                doc.CurrentSection.HeaderReferences.Add(new HeaderReference(HeaderFooterReferenceType.Default, header.RelationId));
+            }))
+            {
+                XElement pPr = Xml(TargetOfType(package, "header")).Root.Element(W + "p").Element(W + "pPr");
+                Assert.Equal(new[] { "pStyle" }, pPr.Elements().Select(e => e.Name.LocalName));
+                Assert.Equal("Custom", Val(pPr.Element(W + "pStyle")));
+                Assert.DoesNotContain(Xml(TargetOfType(package, "styles")).Root.Elements(W + "style"),
+                    s => (string)s.Attribute(W + "styleId") == "Header");
+            }
+        }
+
+        [Fact]
+        public void FieldCode_PageCountIsAFieldAndAnUnwrittenTypeStandsForNothing()
+        {
+            using (Package package = Build(doc =>
+            {
+                Paragraph p = new Paragraph();
+                p.AddTextRun(new TextRun { FieldCode = new FieldCode(FieldCodeType.numberofpages) });
+                TextRun skipped = new TextRun { FieldCode = new FieldCode(FieldCodeType.none) };
+                skipped.RunContents.Add(new RunText("hidden"));
+                p.AddTextRun(skipped);
+                doc.AddContent(p);
+            }))
+            {
+                XElement p = Body(package).Element(W + "p");
+                Assert.Equal(" NUMPAGES ", (string)p.Element(W + "fldSimple").Attribute(W + "instr"));
+                Assert.DoesNotContain(p.Descendants(W + "t"), t => t.Value == "hidden");
+            }
+        }
+
+        [Fact]
+        public void Table_WithoutPropertiesOrGridStillWritesTheRequiredChildren()
+        {
+            using (Package package = Build(doc =>
+            {
+                Table table = new Table();
+                Row row = new Row();
+                row.AddCell(new Cell());
+                table.AddRow(row);
+                doc.AddContent(table);
+            }))
+            {
+                XElement tbl = Body(package).Element(W + "tbl");
+                Assert.Equal(new[] { "tblPr", "tblGrid", "tr" }, tbl.Elements().Select(e => e.Name.LocalName));
+                XElement margins = tbl.Element(W + "tblPr").Element(W + "tblCellMar");
+                Assert.Equal(new[] { "0", "0" }, margins.Elements().Select(m => (string)m.Attribute(W + "w")));
+            }
+        }
+
+        [Fact]
+        public void ParagraphStyle_WithoutParagraphPropertiesIsNotWritten()
+        {
+            using (Package package = Build(doc =>
+            {
+                Paragraph p = new Paragraph("plain");
+                p.Style = new BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElements.ParagraphStyle { StyleId = "Unused" };
+                doc.AddContent(p);
+            }))
+            {
+                Assert.Empty(Body(package).Descendants(W + "pStyle"));
+                Assert.DoesNotContain(Xml(TargetOfType(package, "styles")).Root.Elements(W + "style"),
+                    s => (string)s.Attribute(W + "styleId") == "Unused");
+            }
+        }
+    }
+}
