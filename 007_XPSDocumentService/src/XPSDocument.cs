@@ -257,9 +257,8 @@ namespace XPSDocumentService
             byte[] data = new byte[65536];
             int currSize = 0;
             int totalSize = 0;
-            // Both streams are rewound so the copy always starts at the beginning and overwrites
-            // the destination from offset zero.
-            srcStream.Seek(0, SeekOrigin.Begin);
+            // A part stream that was just opened already stands at its start (and may not seek), so only
+            // the destination is rewound, to overwrite it from offset zero.
             dstStream.Seek(0, SeekOrigin.Begin);
             while ((currSize = srcStream.Read(data, 0, 65536)) > 0)
             {
