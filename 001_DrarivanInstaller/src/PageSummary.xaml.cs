@@ -43,7 +43,7 @@ namespace Drarivan.Installer
                 {
                     if (Directory.Exists(Manager.Bundle.InstallPath))
                     {
-                        Process.Start(new ProcessStartInfo(Manager.Bundle.InstallPath) { UseShellExecute = true });
+                        Process.Start(Manager.Bundle.InstallPath);
                     }
                     else
                     {
@@ -58,8 +58,8 @@ namespace Drarivan.Installer
                     if (File.Exists(userGuideFilepath))
                     {
                         // The file opens with its associated program through the shell, which
-                        // .NET uses only when UseShellExecute is set.
-                        Process.Start(new ProcessStartInfo(userGuideFilepath) { UseShellExecute = true });
+                        // Process.Start uses by default on .NET Framework.
+                        Process.Start(userGuideFilepath);
                     }
                     else
                     {
