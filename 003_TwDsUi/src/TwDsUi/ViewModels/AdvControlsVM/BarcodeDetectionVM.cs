@@ -53,18 +53,20 @@ namespace TwDsUi.ViewModels.AdvControlsVM
                 // Example: 21000 becomes 210 mm.
                 this._maxWidthMm = Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.x / 100u;
                 // The height limit is the larger of the flat-paper height and the long-paper
-                // length, so long documents can still be covered.
+                // length (whole inches, taken to hundredths of a millimetre), so long documents can
+                // still be covered.
                 this._maxHeightMm = Math.Max( 
                     (double)Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.y,
-                    Views.MainWindow.s_DlgParam.deviceCap.longPaperMaxLengthInch * 25.4) / 100;
+                    Views.MainWindow.s_DlgParam.deviceCap.longPaperMaxLengthInch * 2540.0) / 100;
             }
             else  // INCH
             {
                 // Example: 8500 becomes 8500 × 25.4 / 1000 = 215.9 mm.
                 this._maxWidthMm = (double)Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.x * 25.4 / 1000;
+                // Both operands in thousandths of a millimetre.
                 this._maxHeightMm = Math.Max(
                     (double)Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.y * 25.4,
-                    Views.MainWindow.s_DlgParam.deviceCap.longPaperMaxLengthInch) / 1000;
+                    Views.MainWindow.s_DlgParam.deviceCap.longPaperMaxLengthInch * 25400.0) / 1000;
             }
             // The model stores the area as whole internal units (hundredths of a mm or thousandths
             // of an inch). These fields hold the displayed value in the model's current unit.

@@ -62,7 +62,8 @@ namespace TwDsUi.ViewModels.AdvControlsVM
             Blurred
         }
         /// <summary>
-        /// Choosing a type also writes the flags, which turns correction on even if it was off.
+        /// Choosing a type also writes the flags, which turns correction on even if it was off, so
+        /// the enable check box is told of the change too.
         /// </summary>
         public CharacterCorrectionType CharacterCorrection
         {
@@ -81,6 +82,7 @@ namespace TwDsUi.ViewModels.AdvControlsVM
                     model.ThickTextIsCK = true;
                 }
                 RaisePropertyChanged();
+                RaisePropertyChanged("CharacterCorrectionIsCK");
             }
         }
 
