@@ -59,15 +59,18 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
         internal static long MinColWidth = 208280;
 
         /// <summary>
-        /// Computed once when the type initialises. The tick count is appended so each process gets
-        /// its own folder, and every later call in that process reuses the same path.
+        /// Computed once when the type initialises, under Path.GetTempPath() with the platform's
+        /// folder separator, and ending in one, since file names are appended to it. The tick count
+        /// is appended so each process gets its own folder, and every later call in that process
+        /// reuses the same path.
         /// </summary>
-        internal static string TempLocationOld = Environment.GetEnvironmentVariable("TEMP")  + "\\Nuance\\OmniPageCSDK18\\ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString() + "\\";
+        internal static string TempLocationOld = Path.Combine(Path.GetTempPath(), "Nuance", "OmniPageCSDK18", "ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString()) + Path.DirectorySeparatorChar;
         /// <summary>
-        /// This suffix is appended to the folder returned by the native call. It is fixed for the
-        /// process's lifetime in the same way.
+        /// This suffix is appended to the folder returned by the native call, so it begins and ends
+        /// with the platform's folder separator. It is fixed for the process's lifetime in the same
+        /// way.
         /// </summary>
-        internal static string TempLocation0 = "\\ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString() + "\\";
+        internal static string TempLocation0 = Path.DirectorySeparatorChar + "ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString() + Path.DirectorySeparatorChar;
 
         /// <summary>
         /// A byte-length threshold that createTempImage compares against the image data to choose
@@ -192,7 +195,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
             {
                 string fileLocation;
                 // If the native call throws, for example because the library cannot be loaded, the
-                // tick-stamped fallback path under TEMP is used instead.
+                // tick-stamped fallback path under the system temp folder is used instead.
                 try
                 {
                     PackageUtility.RmGetProcessTemp(out fileLocation);

@@ -195,5 +195,27 @@ namespace OXMLConverters.Tests.Docx
                     s => (string)s.Attribute(W + "styleId") == "Unused");
             }
         }
+
+        [Fact]
+        public void TwoPictures_EachImagePartHoldsItsOwnBytes_NoStrayTempFolderInWorkingFolder()
+        {
+            byte[] first = { 1, 2, 3 }, second = { 4, 5, 6, 7 };
+            string[] ids = new string[2];
+            using (Package package = Build(doc =>
+            {
+                ids[0] = new WordProcessingMLImage(first, "png").RelationId;
+                ids[1] = new WordProcessingMLImage(second, "png").RelationId;
+            }))
+            {
+                foreach (var (id, bytes) in new[] { (ids[0], first), (ids[1], second) })
+                    using (Stream stream = Target(package, MainPart(package), id).GetStream(FileMode.Open, FileAccess.Read))
+                    using (MemoryStream copy = new MemoryStream())
+                    {
+                        stream.CopyTo(copy);
+                        Assert.Equal(bytes, copy.ToArray());
+                    }
+            }
+            Assert.DoesNotContain(Directory.GetFileSystemEntries(Directory.GetCurrentDirectory()), e => Path.GetFileName(e).Contains('\\'));
+        }
     }
 }

@@ -4,10 +4,12 @@ using System.IO.Packaging;
 using System.Linq;
 using System.Xml.Linq;
 using BrineRia.IxriLio.OXML.Converters.PresentationML;
+using BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Presentation;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides.Drawing;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides.Tables;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides.Tables.Items;
+using BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Themes;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PackageParts;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PresentationParts;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts;
@@ -164,6 +166,74 @@ namespace OXMLConverters.Tests.Pptx
                     media.GetStream().CopyTo(bytes);
                     Assert.Equal(new byte[] { 9, 8, 7 }, bytes.ToArray());
                 }
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void TwoPictures_EachImagePartHoldsItsOwnBytes_NoStrayTempFolderInWorkingFolder()
+        {
+            byte[] first = { 1, 2, 3 }, second = { 4, 5, 6, 7 };
+            string path = NewPath();
+            PresentationMLPackage package = Start(path);
+            new PresentationMLNormalSlide();
+            string[] ids = { new PresentationMLImage(first, "png").RelationId, new PresentationMLImage(second, "png").RelationId };
+            Save(package);
+
+            using (Package saved = Package.Open(path, FileMode.Open, FileAccess.Read))
+            {
+                foreach (var (id, bytes) in new[] { (ids[0], first), (ids[1], second) })
+                    using (MemoryStream copy = new MemoryStream())
+                    {
+                        Target(saved, Slides(saved)[0], id).GetStream().CopyTo(copy);
+                        Assert.Equal(bytes, copy.ToArray());
+                    }
+            }
+            Assert.DoesNotContain(Directory.GetFileSystemEntries(Directory.GetCurrentDirectory()), e => Path.GetFileName(e).Contains('\\'));
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void DefaultTextStyle_BulletColour_CellMargins_AreWrittenInDrawingMLInSchemaOrder()
+        {
+            string path = NewPath();
+            PresentationMLPackage package = Start(path);
+            PresentationDefaultTextStyle style = PresentationMLPresentation.GetInstance().TextStyle;
+            style.ParagraphStyle = new DefaultParagraphStyle();
+            style.ParagraphStyle.Rtl = false;
+            PresentationMLNormalSlide slide = new PresentationMLNormalSlide();
+            Shape shape = TextShape("item");
+            ParagraphProperties paragraph = shape.Body.Paragraphs[0].Properties;
+            paragraph.SpaceAfter = new SpacingBase { SpacingValue = new SpacingPoints(600) };
+            paragraph.Bullet_Color = new BulletColor { Color = new SRGBColor("FF0000") };
+            paragraph.BulletFont = new BulletFont("Arial");
+            slide.Content.Shapes.Shapes.Add(shape);
+            Table table = new Table();
+            table.Grid.AddCol(new GridCol("914400"));
+            Row row = new Row(370840);
+            Cell cell = new Cell();
+            cell.Properties.InnerMarginLeft = 1;
+            cell.Properties.InnerMarginRight = 2;
+            cell.Properties.InnerMarginTop = 3;
+            cell.Properties.InnerMarginBottom = 4;
+            cell.AddContent(new Paragraph(Run("cell")));
+            row.AddCell(cell);
+            table.AddRow(row);
+            slide.Content.Shapes.Shapes.Add(new GraphicFrame(table, new PresentationTwoDTransform(new Offset(), new Extents(1440, 720))));
+            Save(package);
+
+            using (Package saved = Package.Open(path, FileMode.Open, FileAccess.Read))
+            {
+                XElement defaults = Xml(Presentation(saved)).Root.Element(P + "defaultTextStyle");
+                Assert.Equal(new[] { A + "defPPr" }.Concat(Enumerable.Range(1, 9).Select(i => A + ("lvl" + i + "pPr"))),
+                    defaults.Elements().Select(e => e.Name));
+                Assert.Equal("false", (string)defaults.Element(A + "defPPr").Attribute("rtl"));
+                XElement slideXml = Xml(Slides(saved)[0]).Root;
+                XElement pPr = slideXml.Descendants(P + "sp").Single().Descendants(A + "pPr").Single();
+                Assert.Equal(new[] { A + "spcAft", A + "buClr", A + "buFont" }, pPr.Elements().Select(e => e.Name));
+                Assert.Equal("FF0000", (string)pPr.Element(A + "buClr").Element(A + "srgbClr").Attribute("val"));
+                XElement tcPr = slideXml.Descendants(A + "tc").Single().Element(A + "tcPr");
+                Assert.Equal(new[] { "1", "2", "3", "4" }, new[] { "marL", "marR", "marT", "marB" }.Select(m => (string)tcPr.Attribute(m)));
             }
             File.Delete(path);
         }

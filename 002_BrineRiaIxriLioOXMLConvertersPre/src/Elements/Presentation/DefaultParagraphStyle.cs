@@ -91,6 +91,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Presentation
 
             // Each value is written with its ToString, so an enum becomes its member name and a
             // number its plain decimal form; for example, Indent = -342900 gives indent="-342900".
+            // rtl is lower-cased to a valid xsd:boolean.
             if( _Alignment != null )
                 XmlUtility.AddAttributeToNode( _node, "algn", _Alignment.ToString() );
 
@@ -104,7 +105,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Presentation
                 XmlUtility.AddAttributeToNode( _node, "marR", _RightMargin.ToString() );
 
             if( _Rtl != null )
-                XmlUtility.AddAttributeToNode( _node, "rtl", _Rtl.ToString() );
+                XmlUtility.AddAttributeToNode( _node, "rtl", _Rtl.ToString().ToLower() );
 
             // HasValue is equivalent to the null checks above. lvl is written for any value that
             // was set, including 0.

@@ -1,8 +1,8 @@
 /*
  * Builds the presentation's p:defaultTextStyle node from nine per-level paragraph styles. The
- * level styles are created with their names when the object is built. Generate writes all nine in
- * level order, but only once a ParagraphStyle has been assigned; otherwise the node is written
- * empty.
+ * level styles are created with their names when the object is built. Generate writes the
+ * ParagraphStyle (a:defPPr) and then all nine in level order, but only once a ParagraphStyle has
+ * been assigned; otherwise the node is written empty.
  */
 using System.Xml;
 
@@ -20,18 +20,18 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Presentation
 		/// </summary>
 		private DefaultParagraphStyle _ParagraphStyle;
 		/// <summary>
-		/// Each level starts as a style built with its level name, for example lvl1pPr for level 1;
+		/// Each level starts as a style built with its level name, for example a:lvl1pPr for level 1;
 		/// Generate writes whatever object the field holds without renaming it.
 		/// </summary>
-		private DefaultParagraphStyle _Level1TextStyle = new DefaultParagraphStyle( "lvl1pPr" );
-		private DefaultParagraphStyle _Level2TextStyle = new DefaultParagraphStyle( "lvl2pPr" );
-		private DefaultParagraphStyle _Level3TextStyle = new DefaultParagraphStyle( "lvl3pPr" );
-		private DefaultParagraphStyle _Level4TextStyle = new DefaultParagraphStyle( "lvl4pPr" );
-		private DefaultParagraphStyle _Level5TextStyle = new DefaultParagraphStyle( "lvl5pPr" );
-		private DefaultParagraphStyle _Level6TextStyle = new DefaultParagraphStyle( "lvl6pPr" );
-		private DefaultParagraphStyle _Level7TextStyle = new DefaultParagraphStyle( "lvl7pPr" );
-		private DefaultParagraphStyle _Level8TextStyle = new DefaultParagraphStyle( "lvl8pPr" );
-		private DefaultParagraphStyle _Level9TextStyle = new DefaultParagraphStyle( "lvl9pPr" );
+		private DefaultParagraphStyle _Level1TextStyle = new DefaultParagraphStyle( "a:lvl1pPr" );
+		private DefaultParagraphStyle _Level2TextStyle = new DefaultParagraphStyle( "a:lvl2pPr" );
+		private DefaultParagraphStyle _Level3TextStyle = new DefaultParagraphStyle( "a:lvl3pPr" );
+		private DefaultParagraphStyle _Level4TextStyle = new DefaultParagraphStyle( "a:lvl4pPr" );
+		private DefaultParagraphStyle _Level5TextStyle = new DefaultParagraphStyle( "a:lvl5pPr" );
+		private DefaultParagraphStyle _Level6TextStyle = new DefaultParagraphStyle( "a:lvl6pPr" );
+		private DefaultParagraphStyle _Level7TextStyle = new DefaultParagraphStyle( "a:lvl7pPr" );
+		private DefaultParagraphStyle _Level8TextStyle = new DefaultParagraphStyle( "a:lvl8pPr" );
+		private DefaultParagraphStyle _Level9TextStyle = new DefaultParagraphStyle( "a:lvl9pPr" );
 
 		/// <summary>
 		/// PresentationDefaultTextStyle Class Constructor
@@ -90,7 +90,8 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Presentation
 			node = base.Generate( parent );
 			if ( _ParagraphStyle != null )
 			{
-				// Levels are written one through nine, in that order.
+				// a:defPPr comes first, then the levels one through nine, in that order.
+				this._ParagraphStyle.Generate( node );
 				this._Level1TextStyle.Generate( node );
 				this._Level2TextStyle.Generate( node );
 				this._Level3TextStyle.Generate( node );

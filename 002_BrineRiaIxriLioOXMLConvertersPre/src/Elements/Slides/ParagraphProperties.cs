@@ -145,8 +145,8 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides
 				// renamed before each write, so each child still gets its own tag.
 				this._LineSpacing.Generate( node );
 			}
-			// Children come out in a fixed order: lnSpc, spcBef, spcAft, buFont, the bullet type,
-			// then tabLst.
+			// Children come out in a fixed order: lnSpc, spcBef, spcAft, buClr, buFont, the bullet
+			// type, then tabLst.
 			if ( _SpaceBefore != null )
 			{
 				// Spacing Before
@@ -159,6 +159,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides
 				this._SpaceAfter.TagName = "a:spcAft";
 				this._SpaceAfter.Generate( node );
 			}
+
+			// Bullet Color
+			if ( _BulletColor != null ) this._BulletColor.Generate( node );
 
 			// Bullet Font
 			if ( _BulletFont != null )

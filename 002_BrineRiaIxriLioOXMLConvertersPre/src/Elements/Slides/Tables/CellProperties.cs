@@ -135,9 +135,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides.Tables
 
         public override XmlNode Generate(XmlNode parent)
         {
-            // When no anchor, text direction, border or shading is set, nothing is appended and
-            // null is returned, so the cell gets no a:tcPr child.
-            if (_VerticalAlignment == null && _VerticalText == null && _Shading == null && _RightBorder == null && _LeftBorder == null && _TopBorder == null && _BottomBorder == null)
+            // When no anchor, text direction, margin, border or shading is set, nothing is appended
+            // and null is returned, so the cell gets no a:tcPr child.
+            if (_VerticalAlignment == null && _VerticalText == null && _InnerMarginLeft == null && _InnerMarginRight == null && _InnerMarginTop == null && _InnerMarginBottom == null && _Shading == null && _RightBorder == null && _LeftBorder == null && _TopBorder == null && _BottomBorder == null)
             {
                 return null;
             }

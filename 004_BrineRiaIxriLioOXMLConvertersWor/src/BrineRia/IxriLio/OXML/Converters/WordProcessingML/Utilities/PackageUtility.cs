@@ -43,14 +43,15 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Utilities
 
         /// <summary>
         /// Both folder names are fixed once, when the class is first used, so every call in the
-        /// process works in the same folder.
+        /// process works in the same folder. The fallback lies under Path.GetTempPath() and ends in
+        /// the platform's folder separator, since file names are appended to it.
         /// </summary>
-        internal static string TempLocationOld = Environment.GetEnvironmentVariable("TEMP") + "\\Nuance\\OmniPageCSDK17\\ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString() + "\\";
+        internal static string TempLocationOld = Path.Combine(Path.GetTempPath(), "Nuance", "OmniPageCSDK17", "ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString()) + Path.DirectorySeparatorChar;
         /// <summary>
-        /// This is appended to the folder from RmGetProcessTemp. It begins with a backslash, so
-        /// that path must come without a trailing one.
+        /// This is appended to the folder from RmGetProcessTemp. It begins and ends with the
+        /// platform's folder separator, so that path must come without a trailing one.
         /// </summary>
-        internal static string TempLocation0 = "\\ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString() + "\\";
+        internal static string TempLocation0 = Path.DirectorySeparatorChar + "ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString() + Path.DirectorySeparatorChar;
         /// <summary>
         /// Byte length above which createTempImage re-encodes the image as JPEG.
         /// </summary>
