@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Xml.Linq;
 using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style;
+using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Table;
 using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.WorkSheet;
 using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.DrawingParts;
 using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.PackageParts;
@@ -102,6 +103,39 @@ namespace OXMLConverters.Tests.Xlsx
         }
 
         [Fact]
+        public void TableStyle_ColumnStripes_UsesTheSchemaName()
+        {
+            string path = Write(() =>
+            {
+                SpreadSheetMLWorkSheet sheet = new SpreadSheetMLWorkSheet();
+                SpreadSheetMLTable table = new SpreadSheetMLTable("A1:A2", "X");
+                table.Style = new TableStyle();
+                table.Style.ShowColumnStripe = true;
+                sheet.SheetParts.Add(table);
+            });
+            using (Package saved = Open(path))
+            {
+                XElement info = Xml(saved, "/xl/tables/table1.xml").Root.Element(S + "tableStyleInfo");
+                Assert.Equal("true", (string)info.Attribute("showColumnStripes"));
+            }
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void OutlineProperties_AppStyles_UsesTheSchemaName()
+        {
+            string path = Write(() =>
+            {
+                SpreadSheetMLWorkSheet sheet = new SpreadSheetMLWorkSheet();
+                sheet.Properties = new SheetProperties();
+                sheet.Properties.OutlineProperties = new OutlineProperties();
+                sheet.Properties.OutlineProperties.AppStyles = true;
+            });
+            Assert.Equal("true", (string)Sheet1(path).Element(S + "sheetPr").Element(S + "outlinePr").Attribute("applyStyles"));
+            File.Delete(path);
+        }
+
+        [Fact]
         public void Styles_EqualPartsAreListedOnceAndDefaultsKeepIndexZero()
         {
             string path = Write(() =>
@@ -172,6 +206,28 @@ namespace OXMLConverters.Tests.Xlsx
         }
 
         [Fact]
+        public void Font_CharSet_IsSpreadSheetMLDecimalAfterFamily()
+        {
+            string path = Write(() =>
+            {
+                SpreadSheetMLWorkSheet sheet = new SpreadSheetMLWorkSheet();
+                DerivedCellFormat f = new DerivedCellFormat();
+                f.Font = new Font(new FontName("Arial"), null, null, new FontFamily(2));
+                f.Font.CharSet = new CharSet();
+                f.Font.CharSet.Value = CharSetValues.Russian;
+                Cell c = Number("A1", 1);
+                c.Style = f;
+                Row row = new Row(1);
+                row.AddCell(c);
+                sheet.Data.AddRow(row);
+            });
+            XElement font = Styles(path).Element(S + "fonts").Elements().Last();
+            Assert.Equal(new[] { "name", "family", "charset" }, font.Elements().Select(e => e.Name.LocalName));
+            Assert.Equal("204", (string)font.Element(S + "charset").Attribute("val"));
+            File.Delete(path);
+        }
+
+        [Fact]
         public void Cell_ExternalStyleRef_TakesTheFormatWithThatOutsideNumber()
         {
             string path = Write(() =>
@@ -223,6 +279,28 @@ namespace OXMLConverters.Tests.Xlsx
                 Assert.Equal("94603", (string)to.Element(Xdr + "rowOff"));
             }
             Assert.Equal("30", (string)Sheet1(path).Descendants(S + "row").Single().Attribute("ht"));
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void Picture_ColumnInsideARangedDefinition_TakesItsWidth()
+        {
+            string path = Write(() =>
+            {
+                SpreadSheetMLWorkSheet sheet = new SpreadSheetMLWorkSheet();
+                sheet.AddColumn(new Column(2, 3, 25));
+                SpreadSheetMLDrawing drawing = SpreadSheetMLDrawing.getCurrentSheetDrawing();
+                sheet.DrawingPart = drawing;
+                SpreadSheetMLImage image = new SpreadSheetMLImage(Png, "png");
+                drawing.DrawingParts.Add(image);
+                // 300 px (2857500 EMU) from B: column B (25 characters) is 1666666 EMU, so it ends in C.
+                drawing.AddAnchor(SpreadSheetJobsTests.Anchor(image, 1, 1, 2857500, 10));
+            });
+            using (Package saved = Open(path))
+            {
+                XElement to = Xml(saved, "/xl/drawings/drawing1.xml").Root.Descendants(Xdr + "to").Single();
+                Assert.Equal("2", (string)to.Element(Xdr + "col"));
+            }
             File.Delete(path);
         }
 

@@ -26,10 +26,10 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
         /// Конструктор объекта. Инициализирует новый экземпляр объекта. Создает тег "charset"
         /// </summary>
         public CharSet()
-            : base("w:charset")
+            : base("charset")
         {
             // Invalid stands for "no character set chosen". Generate then writes the element with
-            // no w:val attribute.
+            // no val attribute.
             _Value = CharSetValues.Invalid;
         }
         /// <summary>
@@ -44,13 +44,13 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
             if (_Value.HasValue)
             {
                 String CharsetNum;
-                // Only a real character set gets a w:val attribute. With Invalid, the bare element
+                // Only a real character set gets a val attribute. With Invalid, the bare element
                 // stays in the output.
                 if (_Value != CharSetValues.Invalid || !_Value.HasValue)
                 {
-                    // The returned value is a two-digit hexadecimal string, not an octal one.
-                    CharsetNum = GetOctalValue();
-                    Utilities.XmlUtility.AddAttributeToNode(cs_node, "w:val", CharsetNum);
+                    // The two hexadecimal digits returned are written in decimal, as the schema wants.
+                    CharsetNum = Convert.ToInt32(GetOctalValue(), 16).ToString();
+                    Utilities.XmlUtility.AddAttributeToNode(cs_node, "val", CharsetNum);
                 }
             }
             return cs_node;
@@ -61,8 +61,8 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
         /// <returns>Значение, соотвествуюшее конкретному набору символов</returns>
         private String GetOctalValue()
         {
-            // Any enum value without a case below, including Invalid, leaves the result empty. An
-            // empty w:val would then be written.
+            // Any enum value without a case below, including Invalid, leaves the result empty,
+            // which the decimal conversion in Generate does not accept.
             String result = String.Empty;
             switch (_Value)
             {

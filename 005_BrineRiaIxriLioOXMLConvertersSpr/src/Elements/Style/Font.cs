@@ -138,7 +138,7 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
             {
                 fontNode = base.Generate(parent);
                 // Children are written in a fixed order: Bold, Italic, Strike, Underline,
-                // FontSize, FontColor, FontName, CharSet, FontFamily. Moving a block changes the
+                // FontSize, FontColor, FontName, FontFamily, CharSet. Moving a block changes the
                 // order in the output.
                 if (_Bold != null)
                 {
@@ -171,15 +171,15 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
                 {
                     _FontName.Generate(fontNode);
                 }
-                if (_CharSet != null)
-                {
-                    // CharSet always adds its element. A CharSet left at Invalid produces the
-                    // element without w:val.
-                    _CharSet.Generate(fontNode);
-                }
                 if (_FontFamily != null)
                 {
                     _FontFamily.Generate(fontNode);
+                }
+                if (_CharSet != null)
+                {
+                    // CharSet always adds its element. A CharSet left at Invalid produces the
+                    // element without val.
+                    _CharSet.Generate(fontNode);
                 }
             }
             return fontNode;

@@ -67,7 +67,7 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Table
                 {
                     // Each flag is lowercased to "true" or "false". A flag left null is not
                     // written at all.
-                    XmlUtility.AddAttributeToNode(node, "showColumnStripe", _ShowColumnStripe.Value.ToString().ToLower());
+                    XmlUtility.AddAttributeToNode(node, "showColumnStripes", _ShowColumnStripe.Value.ToString().ToLower());
                 }
                 if (_ShowFirstColumn != null)
                 {

@@ -68,7 +68,7 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.WorkSheet
                 if (_AppStyles != null)
                 {
                     // The boolean is lowercased so the attribute reads "true" or "false".
-                    XmlUtility.AddAttributeToNode(outlinePr, "appStyles", _AppStyles.Value.ToString().ToLower());
+                    XmlUtility.AddAttributeToNode(outlinePr, "applyStyles", _AppStyles.Value.ToString().ToLower());
                 }
                 if (_SummaryBelow != null)
                 {

@@ -177,19 +177,14 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.WorkSheetParts
                 double dblColWidth;
                 dblColWidth = Utilities.Constants.DefaultValues.ColumnWidth;
 
-                // Column definitions are searched only while the index is below their count. Past
-                // that, the default width applies.
-                if (colEndIndex < cols.Count)
+                // A column inside a definition's MinColumn..MaximumColumn range takes its width;
+                // searching from the end means a later overlapping definition wins.
+                for (int i = cols.Count - 1; i >= 0; i--)
                 {
-                    // Searching from the end means a later definition with the same MinColumn
-                    // wins.
-                    for (int i = cols.Count - 1; i >= 0; i--)
+                    if (cols[i].MinColumn <= colEndIndex + 1 && colEndIndex + 1 <= cols[i].MaximumColumn)
                     {
-                        if (cols[i].MinColumn == colEndIndex + 1)
-                        {
-                            dblColWidth = cols[i].ColumnWidth;
-                            break;
-                        }
+                        dblColWidth = cols[i].ColumnWidth;
+                        break;
                     }
                 }
                 // The width is scaled by CharacterUnit and then by 20, the same factor used for
