@@ -132,6 +132,7 @@ namespace OXMLConverters.Tests.Xlsx
                 SpreadSheetMLTable table = new SpreadSheetMLTable("A1:B3", "Name", "Size");
                 table.Style = new TableStyle();
                 table.Style.Name = "TableStyleLight9";
+                table.Style.ShowColumnStripe = true;
                 sheet.SheetParts.Add(table);
             });
             using (Package saved = Open(path))
@@ -145,6 +146,7 @@ namespace OXMLConverters.Tests.Xlsx
                 Assert.Equal(new[] { "Name", "Size" },
                     table.Element(S + "tableColumns").Elements(S + "tableColumn").Select(c => (string)c.Attribute("name")));
                 Assert.Equal("TableStyleLight9", (string)table.Element(S + "tableStyleInfo").Attribute("name"));
+                Assert.Equal("true", (string)table.Element(S + "tableStyleInfo").Attribute("showColumnStripes"));
             }
             File.Delete(path);
         }

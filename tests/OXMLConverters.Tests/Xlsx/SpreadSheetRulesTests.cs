@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Xml.Linq;
 using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style;
-using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Table;
 using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.WorkSheet;
 using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.DrawingParts;
 using BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.PackageParts;
@@ -49,6 +48,7 @@ namespace OXMLConverters.Tests.Xlsx
                 sheet.Properties = new SheetProperties();
                 sheet.Properties.OutlineProperties = new OutlineProperties();
                 sheet.Properties.OutlineProperties.SummaryBelow = false;
+                sheet.Properties.OutlineProperties.AppStyles = true;
                 sheet.SheetFormatProperties = new SheetFormatProperties();
                 sheet.SheetFormatProperties.DefaultRowHeight = 18;
                 sheet.AddColumn(new Column(1, 1, 10));
@@ -80,6 +80,7 @@ namespace OXMLConverters.Tests.Xlsx
                 Assert.Equal("18", (string)root.Element(S + "sheetFormatPr").Attribute("defaultRowHeight"));
                 Assert.Equal("A1:B1", (string)root.Element(S + "mergeCells").Element(S + "mergeCell").Attribute("ref"));
                 Assert.Equal("false", (string)root.Element(S + "sheetPr").Element(S + "outlinePr").Attribute("summaryBelow"));
+                Assert.Equal("true", (string)root.Element(S + "sheetPr").Element(S + "outlinePr").Attribute("applyStyles"));
                 string linkId = (string)root.Element(S + "hyperlinks").Element(S + "hyperlink").Attribute(R + "id");
                 PackageRelationship link = part.GetRelationship(linkId);
                 Assert.Equal(TargetMode.External, link.TargetMode);
@@ -87,7 +88,6 @@ namespace OXMLConverters.Tests.Xlsx
                 // Ids of the sheet's relationships are counted per sheet and never repeat.
                 Assert.Equal(3, part.GetRelationships().Select(r => r.Id).Distinct().Count());
             }
-            File.Delete(path);
             File.Delete(path);
         }
 
@@ -100,39 +100,6 @@ namespace OXMLConverters.Tests.Xlsx
             Assert.Equal(new[] { "dimension", "sheetFormatPr", "sheetData" }, root.Elements().Select(e => e.Name.LocalName));
             Assert.Equal("A1:A1", (string)root.Element(S + "dimension").Attribute("ref"));
             Assert.Equal("15", (string)root.Element(S + "sheetFormatPr").Attribute("defaultRowHeight"));
-        }
-
-        [Fact]
-        public void TableStyle_ColumnStripes_UsesTheSchemaName()
-        {
-            string path = Write(() =>
-            {
-                SpreadSheetMLWorkSheet sheet = new SpreadSheetMLWorkSheet();
-                SpreadSheetMLTable table = new SpreadSheetMLTable("A1:A2", "X");
-                table.Style = new TableStyle();
-                table.Style.ShowColumnStripe = true;
-                sheet.SheetParts.Add(table);
-            });
-            using (Package saved = Open(path))
-            {
-                XElement info = Xml(saved, "/xl/tables/table1.xml").Root.Element(S + "tableStyleInfo");
-                Assert.Equal("true", (string)info.Attribute("showColumnStripes"));
-            }
-            File.Delete(path);
-        }
-
-        [Fact]
-        public void OutlineProperties_AppStyles_UsesTheSchemaName()
-        {
-            string path = Write(() =>
-            {
-                SpreadSheetMLWorkSheet sheet = new SpreadSheetMLWorkSheet();
-                sheet.Properties = new SheetProperties();
-                sheet.Properties.OutlineProperties = new OutlineProperties();
-                sheet.Properties.OutlineProperties.AppStyles = true;
-            });
-            Assert.Equal("true", (string)Sheet1(path).Element(S + "sheetPr").Element(S + "outlinePr").Attribute("applyStyles"));
-            File.Delete(path);
         }
 
         [Fact]
