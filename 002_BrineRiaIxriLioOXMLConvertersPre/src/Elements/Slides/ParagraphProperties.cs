@@ -161,7 +161,10 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides
 			}
 
 			// Bullet Color
-			if ( _BulletColor != null ) this._BulletColor.Generate( node );
+			if ( _BulletColor != null )
+			{
+				this._BulletColor.Generate( node );
+			}
 
 			// Bullet Font
 			if ( _BulletFont != null )
