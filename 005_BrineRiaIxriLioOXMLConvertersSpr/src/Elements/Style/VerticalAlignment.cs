@@ -57,7 +57,7 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
                 _vertAlign = base.Generate(parent);
                 // The value is the enum member name in lower case, so the enum names must match
                 // the allowed attribute values apart from case.
-                XmlUtility.AddAttributeToNode(_vertAlign, "w:val", verticalAlignmentType.ToString().ToLower());
+                XmlUtility.AddAttributeToNode(_vertAlign, "val", verticalAlignmentType.ToString().ToLower());
             }
             return _vertAlign;
         }

@@ -58,7 +58,8 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.PackageParts
             {
                 lock (syncLock)
                 {
-                    instance = new SpreadSheetMLDocProps();
+                    if (instance == null)
+                        instance = new SpreadSheetMLDocProps();
                 }
             }
             return (SpreadSheetMLDocProps)instance;

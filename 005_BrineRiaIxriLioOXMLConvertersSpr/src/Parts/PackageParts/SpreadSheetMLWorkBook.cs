@@ -39,7 +39,8 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.PackageParts
             {
                 lock (syncLock)
                 {
-                    instance = new SpreadSheetMLWorkBook();
+                    if (instance == null)
+                        instance = new SpreadSheetMLWorkBook();
                 }
             }
             return instance;

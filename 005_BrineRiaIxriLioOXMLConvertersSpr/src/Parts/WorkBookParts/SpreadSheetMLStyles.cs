@@ -45,7 +45,8 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.WorkBookParts
             {
                 lock (syncLock)
                 {
-                    instance = new SpreadSheetMLStyles();
+                    if (instance == null)
+                        instance = new SpreadSheetMLStyles();
                 }
             }
             return instance;
