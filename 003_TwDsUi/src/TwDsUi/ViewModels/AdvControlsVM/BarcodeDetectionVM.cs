@@ -51,7 +51,7 @@ namespace TwDsUi.ViewModels.AdvControlsVM
                 TwDsUiSample.TwUiIfDefines.TWDSUI_UNITTYPE.MM)
             {
                 // Example: 21000 becomes 210 mm.
-                this._maxWidthMm = Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.x / 100u;
+                this._maxWidthMm = Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.x / 100.0;
                 // The height limit is the larger of the flat-paper height and the long-paper
                 // length (whole inches, taken to hundredths of a millimetre), so long documents can
                 // still be covered.
@@ -310,8 +310,8 @@ namespace TwDsUi.ViewModels.AdvControlsVM
                 }
                 model.param.enhanced.detectBarcode.types[model.param.enhanced.detectBarcode.typesNum] = type;
                 model.param.enhanced.detectBarcode.typesNum++;
-                // Filling the list turns on "select all".
-                if (model.param.enhanced.detectBarcode.typesNum == this._typesMaxNum)
+                // Checking every type turns on "select all".
+                if (SelectedAllType())
                 {
                     SelectedAll = true;
                 }
