@@ -45,14 +45,17 @@ namespace RecordImageConvert.Models
                     CommandExec.StartInfo.UseShellExecute = false;
 
                     CommandExec.Start();
-                    // Waits with no timeout, so the UI thread blocks until ffmpeg exits; the exit
-                    // code is not read.
+                    // Waits with no timeout, so the UI thread blocks until ffmpeg exits; a non-zero
+                    // exit code is a failed conversion.
                     CommandExec.WaitForExit();
+                    if (CommandExec.ExitCode != 0)
+                    {
+                        throw new System.Exception("ファイル変換に失敗しました。");
+                    }
                 }
 
 
-                // The only success check is that the output exists, so an older file left at the
-                // same path would pass.
+                // ffmpeg exited with success; the output must also exist.
                 if (File.Exists(fileMp4) == false)
                 {
                     throw new System.Exception("ファイル変換に失敗しました。");
