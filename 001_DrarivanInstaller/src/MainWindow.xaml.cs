@@ -273,12 +273,13 @@ namespace Drarivan.Installer
         }
 
         /// <summary>
-        /// Sets ErrorOccurred, so the next SetPage shows PageError. PageError must already exist.
+        /// Sets ErrorOccurred, so the next SetPage shows PageError. With no PageError (a launch action
+        /// that shows no page) the error is only logged.
         /// </summary>
         public void LogError(string message, params object[] args)
         {
             string formatted = string.Format(message, args);
-            PageError.LogError(formatted);
+            PageError?.LogError(formatted);
 
             ErrorOccurred = true;
 

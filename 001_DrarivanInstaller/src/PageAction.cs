@@ -232,13 +232,12 @@ namespace Drarivan.Installer
                 // We found this packageId in the original list of packages in the package
                 // so we are changing the product
                 var currentAction = Enum.GetName(typeof(LaunchAction), Action);
-                // The index is zero-based and the total is Count - 1. With three packages this
-                // shows "1 of 2" for the second one.
+                // The position counts from one, so with three packages the second shows "2 of 3".
                 string packageMessage = string.Format("{0}ing package {1} ({2} of {3})",
                     currentAction,
                     PackageInfo[e.PackageId].DisplayName,
-                    PackageInfo.Keys.ToList().IndexOf(e.PackageId),
-                    PackageInfo.Count - 1);
+                    PackageInfo.Keys.ToList().IndexOf(e.PackageId) + 1,
+                    PackageInfo.Count);
 
                 MainApp.Dispatcher.Invoke(() => Status.Text = packageMessage);
                 Manager.Log(packageMessage);
@@ -246,11 +245,11 @@ namespace Drarivan.Installer
             else
             {
                 // For updates or patches, we'll find the packageId listed as the ProductCode
-                // of a package that is already installed
-                var upgradeInfo = PackageInfo.First(p => p.Value.ProductCode == e.PackageId);
+                // of a package that is already installed; any other id (a related bundle) is shown as it is
+                var upgradeInfo = PackageInfo.FirstOrDefault(p => p.Value.ProductCode == e.PackageId);
 
-                MainApp.Dispatcher.Invoke(() => Status.Text = string.Format("Updating package {0}", upgradeInfo.Key));
-                Manager.Log("Updating package: {0} ({1} of {2})", upgradeInfo.Key, PackageInfo.Keys.ToList().IndexOf(upgradeInfo.Key), PackageInfo.Count - 1);
+                MainApp.Dispatcher.Invoke(() => Status.Text = string.Format("Updating package {0}", upgradeInfo.Key ?? e.PackageId));
+                Manager.Log("Updating package: {0} ({1} of {2})", upgradeInfo.Key ?? e.PackageId, PackageInfo.Keys.ToList().IndexOf(upgradeInfo.Key) + 1, PackageInfo.Count);
             }
         }
 

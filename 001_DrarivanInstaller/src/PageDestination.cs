@@ -37,6 +37,7 @@ namespace Drarivan.Installer
                 // unchanged.
                 string tmpString = string.Copy(value);
                 TextRenderer.MeasureText(tmpString, font, size, flags);
+                font.Dispose();
                 DestinationText.Content = tmpString;
 
                 // The rewritten buffer keeps its original length, padded after a NUL, so text from
