@@ -131,10 +131,11 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
-                // Any exception in the steps above ends the write without being rethrown, and the
+                // Any exception in the steps above ends the write and is rethrown to the caller; the
                 // package is flushed in either case.
                 _PhysicalPackage.Flush();
                 GC.Collect();

@@ -1,9 +1,9 @@
 /*
  * Base of the package parts. Each part holds its own ids, an XmlDocument, a URI, a content type, a
  * relationship type and the physical PackagePart. The subclass's Generate fills _Doc. CreatePart
- * then creates the physical part if none exists at the URI, serializes _Doc into it as UTF-8,
- * releases _Doc, and finally asks the subclass to add its relationship. Generate must therefore
- * run before CreatePart, and Doc reads null afterwards.
+ * then creates the physical part if none exists at the URI (else takes the one there), serializes
+ * _Doc into it as UTF-8, releases _Doc, and finally asks the subclass to add its relationship.
+ * Generate must therefore run before CreatePart, and Doc reads null afterwards.
  */
 using System;
 using System.IO;
@@ -66,6 +66,11 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts
                 // Creates the part with SuperFast compression, but only when no part exists yet at
                 // this URI.
                 this.physicalPart = PresentationMLPackage.Current.PhysicalPackage.CreatePart(this._uri, this._ContentType, CompressionOption.SuperFast);
+            }
+            else
+            {
+                // A part already at this URI is written through instead.
+                this.physicalPart = PresentationMLPackage.Current.PhysicalPackage.GetPart(this._uri);
             }
             // marshal the in-memory package to the physical package
             this.AddPartToPackage();

@@ -136,6 +136,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
             uniqueMasterPartId = 0x80000000;
             uniquePartId = 0x100;
             NonVisualDrawingPropertiesGlobalId = 0x001;
+            PresentationMLImage.imageCount = 0;
+            PresentationMLTheme._ThemeCounter = 1;
+            PresentationMLSlideLayout._LayoutCounter = 1;
         }
 
         /// <summary>
@@ -260,7 +263,8 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
                         + ".jpg";
                     // Decoding fails and lands in the outer catch, which returns null, if the
                     // bytes are not an image format System.Drawing can read.
-                    Image img = Image.FromStream(new System.IO.MemoryStream(fileContent));
+                    using System.IO.MemoryStream imageStream = new System.IO.MemoryStream(fileContent);
+                    using Image img = Image.FromStream(imageStream);
                     img.Save(@fileLocation, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
                 else

@@ -32,6 +32,7 @@ namespace OXMLConverters.Tests.Pptx
             PresentationMLSlideLayout layout = new PresentationMLSlideLayout();
             new PresentationMLNormalSlide(layout);
             new PresentationMLTheme();
+            new PresentationMLTheme();
             Save(package);
 
             using (Package saved = Package.Open(path, FileMode.Open, FileAccess.Read))
@@ -39,6 +40,7 @@ namespace OXMLConverters.Tests.Pptx
                 PackagePart slide = Slides(saved).Single();
                 Assert.Equal("/ppt/slideLayouts/slideLayout1.xml", SingleTarget(saved, slide, LayoutType).Uri.ToString());
                 Assert.True(saved.PartExists(new Uri("/ppt/theme/theme1.xml", UriKind.Relative)));
+                Assert.NotNull(Xml(saved, "/ppt/theme/theme2.xml").Root.Element(A + "themeElements"));
             }
             File.Delete(path);
         }
@@ -146,7 +148,7 @@ namespace OXMLConverters.Tests.Pptx
         }
 
         [Fact]
-        public void ImageFromFile_IsCopiedIntoPackage_AndTheFileIsDeleted()
+        public void ImageFromFile_IsCopiedIntoPackage_AndTheFileIsKept()
         {
             string picture = Path.Combine(Path.GetTempPath(), "pptx-test-" + Guid.NewGuid().ToString("N") + ".jpeg");
             File.WriteAllBytes(picture, new byte[] { 9, 8, 7 });
@@ -156,7 +158,7 @@ namespace OXMLConverters.Tests.Pptx
             new PresentationMLImage(picture);
             Save(package);
 
-            Assert.False(File.Exists(picture));
+            Assert.True(File.Exists(picture));
             using (Package saved = Package.Open(path, FileMode.Open, FileAccess.Read))
             {
                 PackagePart media = saved.GetPart(new Uri("/ppt/media/image1.jpeg", UriKind.Relative));
@@ -168,6 +170,19 @@ namespace OXMLConverters.Tests.Pptx
                 }
             }
             File.Delete(path);
+            File.Delete(picture);
+        }
+
+        [Fact]
+        public void ImageFromMissingFile_WritePackageThrows()
+        {
+            string path = NewPath();
+            PresentationMLPackage package = Start(path);
+            new PresentationMLNormalSlide();
+            new PresentationMLImage(Path.Combine(Path.GetTempPath(), "pptx-test-missing-" + Guid.NewGuid().ToString("N") + ".png"));
+            Assert.Throws<FileNotFoundException>(() => package.WritePackage());
+            package.FinalizePackage();
+            File.Delete(path);
         }
 
         [Fact]
@@ -177,7 +192,9 @@ namespace OXMLConverters.Tests.Pptx
             string path = NewPath();
             PresentationMLPackage package = Start(path);
             new PresentationMLNormalSlide();
-            string[] ids = { new PresentationMLImage(first, "png").RelationId, new PresentationMLImage(second, "png").RelationId };
+            PresentationMLImage disposed = new PresentationMLImage(first, "png");
+            disposed.Dispose();
+            string[] ids = { disposed.RelationId, new PresentationMLImage(second, "png").RelationId };
             Save(package);
 
             using (Package saved = Package.Open(path, FileMode.Open, FileAccess.Read))

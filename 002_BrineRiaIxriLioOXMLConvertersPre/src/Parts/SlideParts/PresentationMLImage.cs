@@ -2,7 +2,7 @@
  * Turns an image, given as a file path or as bytes, into a media part of the package and links it
  * from the current slide. Both constructors end up with a file on disk and an extension, from
  * which a numbered URI and an image content type are derived. CreatePart copies the file's bytes
- * into the part, deletes the file, then adds the relationship.
+ * into the part, deletes the file if it is the temporary one, then adds the relationship.
  */
 using System;
 using System.IO;
@@ -19,11 +19,12 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
 	public class PresentationMLImage : PresentationMLSlidePart, IDisposable
 	{
 		/// <summary>
-		/// Shared by all instances so each new image gets the next number; Dispose sets it back to
-		/// 0.
+		/// Shared by all instances so each new image gets the next number; PackageUtility.ResetIds
+		/// sets it back to 0.
 		/// </summary>
-		private static int imageCount;
+		internal static int imageCount;
 		private string _fileName;
+		private bool _isTempFile;
 		private string _fileExtension;
 		private byte[] _fileByteArray;
 
@@ -62,6 +63,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
 			// The bytes go to a temporary file so that both constructors share the file-based copy
 			// in AddPartToPackage.
 			_fileName = PackageUtility.createTempFile(imageArray, imageType);
+			_isTempFile = true;
 			this._fileExtension = imageType;
 			constructorLogic();
 		}
@@ -83,6 +85,11 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
 				this.physicalPart = PresentationMLPackage.Current.PhysicalPackage.CreatePart(
 					this._uri, this._ContentType);
 			}
+			else
+			{
+				// A part already at this URI is written through instead.
+				this.physicalPart = PresentationMLPackage.Current.PhysicalPackage.GetPart(this._uri);
+			}
 			AddPartToPackage();
 			CreatePartRelationship();
 		}
@@ -94,18 +101,18 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
 			{
 				if (this._fileName != null)
 				{
-					// The file is deleted after its bytes are copied, whether it is a temporary
-					// file or the path given to the constructor.
-					Stream stream = this.physicalPart.GetStream();
+					// The file is deleted after its bytes are copied only when it is the temporary
+					// file; a path given to the constructor is left in place.
+					using Stream stream = this.physicalPart.GetStream();
 					this._fileByteArray = System.IO.File.ReadAllBytes(this._fileName);
 					stream.Write(_fileByteArray, 0, _fileByteArray.Length);
-					System.IO.File.Delete(this._fileName);
+					if (_isTempFile) System.IO.File.Delete(this._fileName);
 				}
 				else
 				{
 					var tempImage = PackageUtility.createTempImage(_fileByteArray);
 
-					Stream stream = this.PhysicalPart.GetStream();
+					using Stream stream = this.PhysicalPart.GetStream();
 					this._fileByteArray = System.IO.File.ReadAllBytes(tempImage);
 					stream.Write(_fileByteArray, 0, _fileByteArray.Length);
 					System.IO.File.Delete(tempImage);
@@ -113,9 +120,10 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
 			}
 			catch (Exception ex)
 			{
-				// Any exception is caught and dropped, so CreatePart still creates the
-				// relationship even if no bytes were written.
+				// Any exception is rethrown, so CreatePart creates no relationship to a part
+				// whose bytes were not written.
 				string message = ex.Message.ToLower();
+				throw;
 			}
 		}
 
@@ -132,9 +140,12 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
 				relativeUri, TargetMode.Internal, _RelationType, _RelationId);
 		}
 
+		/// <summary>
+		/// The shared image count is reset by PackageUtility.ResetIds, not here, so disposing one
+		/// image does not make the next image reuse a number.
+		/// </summary>
 		public void Dispose()
 		{
-			imageCount = 0;
 		}
 	}
 }

@@ -23,9 +23,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
 	{
 		/// <summary>
 		/// Post-incremented in the constructor, so layouts get slideLayout1.xml, slideLayout2.xml
-		/// and so on until Dispose sets it back to 1.
+		/// and so on until PackageUtility.ResetIds sets it back to 1.
 		/// </summary>
-		private static int _LayoutCounter = 1;
+		internal static int _LayoutCounter = 1;
 		private CommonSlideData _Content = new CommonSlideData();
 		public CommonSlideData Content { get { return _Content; } }
 
@@ -115,8 +115,8 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
 
 		public void Dispose()
 		{
-			// Resets the layout numbering so the next package starts again at slideLayout1.xml.
-			_LayoutCounter = 1;
+			// The layout numbering is reset by PackageUtility.ResetIds, so the next package starts
+			// again at slideLayout1.xml while disposing one layout leaves the numbering going.
 		}
 	}
 }

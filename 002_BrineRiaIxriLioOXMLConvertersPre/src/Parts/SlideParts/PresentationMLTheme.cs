@@ -2,8 +2,8 @@
  * Builds a theme part of the package. Each new instance takes the next number from a static
  * counter, which fixes its Id and its part name: the first theme becomes /ppt/theme/theme1.xml and
  * the second theme2.xml. Generate creates the XML document and fills it from the theme elements,
- * which only the theme numbered 1 builds itself with a default set. CreatePartRelationship links
- * the part from the presentation and from every master slide. Dispose resets the counter so a
+ * which each theme builds itself with a default set. CreatePartRelationship links the part from
+ * the presentation and from every master slide. PackageUtility.ResetIds resets the counter so a
  * later run numbers its themes from 1 again.
  */
 using System;
@@ -19,9 +19,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
     {
         /// <summary>
         /// Shared by every instance and advanced by the constructor. Its value carries over between
-        /// runs until Dispose sets it back to 1.
+        /// runs until PackageUtility.ResetIds sets it back to 1.
         /// </summary>
-        private static int _ThemeCounter = 1;
+        internal static int _ThemeCounter = 1;
 
         private ThemeElements _ThemeElements;
         public ThemeElements ThemeElements
@@ -46,9 +46,8 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
         {
             _Doc = XmlUtility.CreateDocument( "a:theme" );
 
-            // Only the first theme gets the built-in defaults. For any other Id the theme elements
-            // are written as they stand.
-            if( int.Parse( _Id ) == 1 )
+            // Every theme gets the built-in defaults, since no caller can set its elements.
+            if( _ThemeElements == null )
             {
                 GenerateDefaultThemes();
             }
@@ -142,9 +141,12 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
             _ThemeElements.FormatScheme.BackgroundFillStyleList.FillCollection.Add(new GradientFill());
         }
 
+        /// <summary>
+        /// The counter is reset by PackageUtility.ResetIds, not here, so disposing one theme does
+        /// not make the next theme reuse a number.
+        /// </summary>
         public void Dispose()
         {
-            _ThemeCounter = 1;
         }
     }
 }
