@@ -49,7 +49,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
 
         public static char HexToChar(uint hexValue)
         {
-            return Convert.ToChar(Convert.ToInt32(hexValue.ToString(), 16).ToString());
+            // The decimal digits of the value are read as hex. For example, 41 gives 0x41, which
+            // is 'A'.
+            return Convert.ToChar(Convert.ToInt32(hexValue.ToString(), 16));
         }
 
         public static double TwipsToCm(double twipsValue)

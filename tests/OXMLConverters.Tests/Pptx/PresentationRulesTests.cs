@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Packaging;
 using System.Linq;
+using System.Xml;
 using System.Xml.Linq;
 using BrineRia.IxriLio.OXML.Converters.PresentationML;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Presentation;
@@ -13,6 +14,7 @@ using BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Themes;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PackageParts;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PresentationParts;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts;
+using BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities;
 using Xunit;
 using static OXMLConverters.Tests.Pptx.PptxTestPackage;
 
@@ -104,6 +106,7 @@ namespace OXMLConverters.Tests.Pptx
             string path = NewPath();
             PresentationMLPackage package = Start(path);
             PresentationMLNormalSlide slide = new PresentationMLNormalSlide();
+            slide.Content.Shapes.Shapes.Add(new Shape { Body = null });
             slide.Content.Shapes.Shapes.Add(TextShape("text"));
             slide.Content.Shapes.Shapes.Add(new Picture());
             slide.Content.Shapes.Shapes.Add(new Shape());
@@ -112,7 +115,8 @@ namespace OXMLConverters.Tests.Pptx
             using (Package saved = Package.Open(path, FileMode.Open, FileAccess.Read))
             {
                 XElement tree = Xml(Slides(saved)[0]).Descendants(P + "spTree").Single();
-                Assert.Equal(new[] { "nvGrpSpPr", "grpSpPr", "pic", "sp", "sp" }, tree.Elements().Select(e => e.Name.LocalName));
+                Assert.Equal(new[] { "nvGrpSpPr", "grpSpPr", "pic", "sp", "sp", "sp" }, tree.Elements().Select(e => e.Name.LocalName));
+                Assert.Null(tree.Elements(P + "sp").ElementAt(1).Element(P + "txBody"));
                 XElement empty = tree.Elements(P + "sp").First().Element(P + "txBody").Element(A + "p").Element(A + "r");
                 Assert.Equal(" ", empty.Element(A + "t").Value);
                 Assert.Equal("100", (string)empty.Element(A + "rPr").Attribute("sz"));
@@ -224,6 +228,8 @@ namespace OXMLConverters.Tests.Pptx
             paragraph.SpaceAfter = new SpacingBase { SpacingValue = new SpacingPoints(600) };
             paragraph.Bullet_Color = new BulletColor { Color = new SRGBColor("FF0000") };
             paragraph.BulletFont = new BulletFont("Arial");
+            paragraph.MarginLeft = 457200.4;
+            paragraph.Indentation = -342900.6;
             slide.Content.Shapes.Shapes.Add(shape);
             Table table = new Table();
             table.Grid.AddCol(new GridCol("914400"));
@@ -232,7 +238,7 @@ namespace OXMLConverters.Tests.Pptx
             cell.Properties.InnerMarginLeft = 1;
             cell.Properties.InnerMarginRight = 2;
             cell.Properties.InnerMarginTop = 3;
-            cell.Properties.InnerMarginBottom = 4;
+            cell.Properties.InnerMarginBottom = 4.4;
             cell.AddContent(new Paragraph(Run("cell")));
             row.AddCell(cell);
             table.AddRow(row);
@@ -249,10 +255,44 @@ namespace OXMLConverters.Tests.Pptx
                 XElement pPr = slideXml.Descendants(P + "sp").Single().Descendants(A + "pPr").Single();
                 Assert.Equal(new[] { A + "spcAft", A + "buClr", A + "buFont" }, pPr.Elements().Select(e => e.Name));
                 Assert.Equal("FF0000", (string)pPr.Element(A + "buClr").Element(A + "srgbClr").Attribute("val"));
+                Assert.Equal(new[] { "457200", "-342901" }, new[] { "marL", "indent" }.Select(m => (string)pPr.Attribute(m)));
                 XElement tcPr = slideXml.Descendants(A + "tc").Single().Element(A + "tcPr");
                 Assert.Equal(new[] { "1", "2", "3", "4" }, new[] { "marL", "marR", "marT", "marB" }.Select(m => (string)tcPr.Attribute(m)));
             }
             File.Delete(path);
+        }
+
+        private class PropPart : PresentationMLPresentationPropPart
+        {
+            public override void Generate() { }
+            public override void DisposePartElements() { }
+        }
+
+        [Fact]
+        public void PropPart_IsListedOnce()
+        {
+            string path = NewPath();
+            PresentationMLPackage package = Start(path);
+            PropPart part = new PropPart();
+            Assert.Single(package.Parts, p => p == part);
+            package.FinalizePackage();
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void TableCellBordersInSchemaOrder_TextFontTypefaceWritten_HexToCharReadsHexCode()
+        {
+            XmlDocument doc = XmlUtility.CreateDocument("p:sld");
+            TableCellProperties cell = new TableCellProperties();
+            cell.TopBorder = new TopBorderLineProperties { LineWidth = 1 };
+            cell.BottomBorder = new BottomBorderLineProperties { LineWidth = 1 };
+            cell.RightBorder = new RightBorderLineProperties { LineWidth = 1 };
+            cell.LeftBorder = new LeftBorderLineProperties { LineWidth = 1 };
+            XmlNode tcPr = cell.Generate(doc.DocumentElement);
+            Assert.Equal(new[] { "a:lnL", "a:lnR", "a:lnT", "a:lnB" }, tcPr.ChildNodes.Cast<XmlNode>().Select(n => n.Name));
+            XmlNode latin = new TextFont("a:latin") { TypeFace = "Arial" }.Generate(doc.DocumentElement);
+            Assert.Equal("Arial", latin.Attributes["typeface"].Value);
+            Assert.Equal(new[] { 'A', '\u2022' }, new[] { UnitConverterUtilityNumeric.HexToChar(41), UnitConverterUtilityNumeric.HexToChar(2022) });
         }
     }
 }

@@ -1,6 +1,6 @@
 /*
  * Describes one font entry and writes it as an element whose tag the caller passes in. Generate
- * writes the element only while IsNew is false, adding the typeface, panose and pitchFamily
+ * writes the element only once IsNew is true, adding the typeface, panose, pitchFamily and charset
  * attributes for the values that are set. Assigning TypeFace sets IsNew to true.
  */
 using System.Xml;
@@ -77,9 +77,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Presentation
         public override XmlNode Generate(XmlNode parent)
         {
             XmlNode mainNode = null;
-            // When IsNew is true, nothing is added to parent and null is returned, so callers must
-            // allow for a null result.
-            if (!IsNew)
+            // When IsNew is false (no typeface was assigned), nothing is added to parent and null is
+            // returned, so callers must allow for a null result.
+            if (IsNew)
             {
                 mainNode = base.Generate(parent);
 
@@ -99,6 +99,12 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Presentation
                 if (this._PitchFamily != null)
                 {
                     XmlUtility.AddAttributeToNode(mainNode, "pitchFamily", this._PitchFamily.ToString());
+                }
+
+                // charset is a signed byte in DrawingML, so 238 is written as -18.
+                if (this._CharSet != null)
+                {
+                    XmlUtility.AddAttributeToNode(mainNode, "charset", ((sbyte)this._CharSet.Value).ToString(System.Globalization.CultureInfo.InvariantCulture));
                 }
 
             }

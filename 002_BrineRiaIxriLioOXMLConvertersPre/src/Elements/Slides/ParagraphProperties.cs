@@ -7,6 +7,7 @@
  * generated.
  */
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities;
 
@@ -120,14 +121,14 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides
 			if (_Level.HasValue && _Level > 0)
 				XmlUtility.AddAttributeToNode(node, "lvl", _Level.ToString());
 
-			// Left margin
-			if (_MarginLeft.HasValue) XmlUtility.AddAttributeToNode(node, "marL", _MarginLeft.ToString());
+			// Left margin (margins and indent are whole EMU, rounded, in the invariant culture)
+			if (_MarginLeft.HasValue) XmlUtility.AddAttributeToNode(node, "marL", _MarginLeft.Value.ToString("0", CultureInfo.InvariantCulture));
 			
 			// Right margin
-			if (_MarginRight.HasValue) XmlUtility.AddAttributeToNode(node, "marR", _MarginRight.ToString());
+			if (_MarginRight.HasValue) XmlUtility.AddAttributeToNode(node, "marR", _MarginRight.Value.ToString("0", CultureInfo.InvariantCulture));
 			
 			// Indent size
-			if (_Indentation.HasValue) XmlUtility.AddAttributeToNode(node, "indent", _Indentation.ToString());
+			if (_Indentation.HasValue) XmlUtility.AddAttributeToNode(node, "indent", _Indentation.Value.ToString("0", CultureInfo.InvariantCulture));
 
 			// All text in a single paragraph can be algined by following way
 			XmlUtility.AddAttributeToNode(node, "algn", _TextAlignment.ToString());

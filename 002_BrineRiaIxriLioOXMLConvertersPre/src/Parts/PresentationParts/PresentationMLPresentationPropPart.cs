@@ -1,6 +1,6 @@
 /*
- * Creates a package part that links itself to the presentation part. The constructor takes the
- * next document-level relationship id and adds the part to the current package's part list.
+ * Creates a package part that links itself to the presentation part. The base constructor takes
+ * the next document-level relationship id and adds the part to the current package's part list.
  * CreatePartRelationship later records an internal relationship on the presentation part that
  * points to this part.
  */
@@ -14,12 +14,11 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PresentationPart
     {
         /// <summary>
         /// The id comes from the shared document counter, so PackageUtility.ResetIds must run
-        /// between conversions for numbering to restart at rId1.
+        /// between conversions for numbering to restart at rId1. The base constructor takes the id
+        /// and registers the part, once.
         /// </summary>
         protected PresentationMLPresentationPropPart()
         {
-            _RelationId = PackageUtility.GenerateDocumentRelId();
-            PresentationMLPackage.Current.Parts.Add(this);
         }
 
         protected override void CreatePartRelationship()

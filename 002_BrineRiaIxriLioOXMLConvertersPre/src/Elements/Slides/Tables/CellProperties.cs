@@ -6,6 +6,7 @@
  * It adds the attributes first, then asks each border and the fill to generate themselves as
  * children of the new node, in a fixed order.
  */
+using System.Globalization;
 using System.Xml;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities;
 using BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Themes;
@@ -155,21 +156,21 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides.Tables
             }
             if (_InnerMarginLeft != null)
             {
-                // The double is formatted with the current culture, so 91440 is written as "91440"
-                // and a fraction uses that culture's decimal separator.
-                XmlUtility.AddAttributeToNode(cellPropertiesNode, "marL", _InnerMarginLeft.ToString());
+                // The double is rounded to whole EMU in the invariant culture, so 91440 is written
+                // as "91440" and 91440.6 as "91441", whatever the current culture.
+                XmlUtility.AddAttributeToNode(cellPropertiesNode, "marL", _InnerMarginLeft.Value.ToString("0", CultureInfo.InvariantCulture));
             }
             if (_InnerMarginRight != null)
             {
-                XmlUtility.AddAttributeToNode(cellPropertiesNode, "marR", _InnerMarginRight.ToString());
+                XmlUtility.AddAttributeToNode(cellPropertiesNode, "marR", _InnerMarginRight.Value.ToString("0", CultureInfo.InvariantCulture));
             }
             if (_InnerMarginTop != null)
             {
-                XmlUtility.AddAttributeToNode(cellPropertiesNode, "marT", _InnerMarginTop.ToString());
+                XmlUtility.AddAttributeToNode(cellPropertiesNode, "marT", _InnerMarginTop.Value.ToString("0", CultureInfo.InvariantCulture));
             }
             if (_InnerMarginBottom != null)
             {
-                XmlUtility.AddAttributeToNode(cellPropertiesNode, "marB", _InnerMarginBottom.ToString());
+                XmlUtility.AddAttributeToNode(cellPropertiesNode, "marB", _InnerMarginBottom.Value.ToString("0", CultureInfo.InvariantCulture));
             }
             // Children are appended left, right, top, bottom, then fill, which is the sequence the
             // tcPr schema expects; reordering these blocks changes the element order in the

@@ -1,7 +1,7 @@
 /*
  * Writes the formatting of a table cell. An empty cell-properties node is created under the
  * parent, and each border and the solid fill that has been set is written inside it. Children are
- * emitted in a fixed order (top, bottom, right, left, then fill), whatever order the properties
+ * emitted in a fixed order (left, right, top, bottom, then fill), whatever order the properties
  * were assigned in. Any part left null is omitted.
  */
 using System.Xml;
@@ -88,17 +88,18 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides.Tables
 
             // The order of these checks fixes the child order in the output. Moving one block
             // changes where that border appears inside the cell element.
+            // The tcPr schema takes them as left, right, top, bottom.
+            if( _LeftBorder != null )
+                _LeftBorder.Generate( _node );
+
+            if( _RightBorder != null )
+                _RightBorder.Generate( _node );
+
             if( _TopBorder != null )
                 _TopBorder.Generate( _node );
 
             if( _BottomBorder != null )
                 _BottomBorder.Generate( _node );
-
-            if( _RightBorder != null )
-                _RightBorder.Generate( _node );
-
-            if( _LeftBorder != null )
-                _LeftBorder.Generate( _node );
 
             // The fill always follows the four borders in the output.
             if( _SFill != null )
