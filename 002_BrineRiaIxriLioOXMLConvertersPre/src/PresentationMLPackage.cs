@@ -36,7 +36,8 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML
             {
                 lock (syncLock)
                 {
-                    instance = new PresentationMLPackage(path);
+                    if (instance == null)
+                        instance = new PresentationMLPackage(path);
                 }
             }
             return instance;

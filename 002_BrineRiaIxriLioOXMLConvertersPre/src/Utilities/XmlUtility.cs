@@ -159,15 +159,17 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
         {
             StringBuilder sb = new StringBuilder();
 
-            foreach (char c in input)
+            for (int i = 0; i < input.Length; i++)
             {
+                char c = input[i];
                 if (
                     (c == '\u0009') ||              // horizontal tabulation
                     (c == '\u000a') ||              // line feed
                     (c == '\u000d') ||              // carriage return
                     (c >= '\u0020' && c <= '\ud7ff') ||
                     (c >= '\ue000' && c <= '\ufffd') ||
-                    (c >= 0x10000 && c <= 0x10ffff)
+                    // a character above U+FFFF comes as a surrogate pair, kept when both halves are there
+                    char.IsSurrogatePair(input, i) || (i > 0 && char.IsSurrogatePair(input, i - 1))
                     )
                 {
                     sb.Append(c);

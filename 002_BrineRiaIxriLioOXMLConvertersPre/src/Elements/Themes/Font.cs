@@ -1,8 +1,8 @@
 /*
  * Describes one theme font as an element whose tag depends on the font kind, and writes its
- * script, typeface, pitch-family and panose data as attributes. The constructors fix the tag and
- * the properties fill the attributes. Generate skips the element entirely when there is nothing to
- * write. LatinFont presets the tag to a:latin.
+ * script, typeface, pitch-family, charset and panose data as attributes. The constructors fix the
+ * tag and the properties fill the attributes. Generate skips the element entirely when there is
+ * nothing to write. LatinFont presets the tag to a:latin.
  */
 using System;
 using System.Linq;
@@ -141,6 +141,12 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Themes
             if (_PitchFamily != null)
             {
                 XmlUtility.AddAttributeToNode(thisNode, "pitchFamily" , _PitchFamily.ToString());
+            }
+
+            // charset is a signed byte in DrawingML, so 238 is written as -18.
+            if (_Charset != null)
+            {
+                XmlUtility.AddAttributeToNode(thisNode, "charset" , ((sbyte)_Charset.Value).ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
 
             // Panose uses IsNullOrEmpty while typeface and script only test for null, so an empty

@@ -32,7 +32,8 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PackageParts
             {
                 lock (syncLock)
                 {
-                    instance = new PresentationMLDocProps();
+                    if (instance == null)
+                        instance = new PresentationMLDocProps();
                 }
             }
             return (PresentationMLDocProps)instance;

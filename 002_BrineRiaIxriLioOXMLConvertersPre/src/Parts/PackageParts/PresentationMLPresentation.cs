@@ -38,7 +38,8 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PackageParts
             {
                 lock (syncLock)
                 {
-                    instance = new PresentationMLPresentation();
+                    if (instance == null)
+                        instance = new PresentationMLPresentation();
                 }               
             }
 

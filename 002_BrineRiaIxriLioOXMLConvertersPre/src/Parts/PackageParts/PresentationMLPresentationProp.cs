@@ -37,7 +37,8 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PackageParts
 			{
 				lock (syncLock)
 				{
-					instance = new PresentationMLPresentationProp();
+					if (instance == null)
+						instance = new PresentationMLPresentationProp();
 				}
 			}
 			return (PresentationMLPresentationProp)instance;
