@@ -142,6 +142,40 @@ namespace OXMLConverters.Tests.Docx
             }
         }
 
+        /// <summary>Block content hosted in a run, as a caller defines it (a break or an image).</summary>
+        private sealed class Mark : BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.Element, IPContent
+        {
+            public Mark(string tagName) : base(tagName) { }
+        }
+
+        [Fact]
+        public void HeaderAndFooter_BreakOnlyParagraphJoinsTheNextOnceAndInOrder()
+        {
+            using (Package package = Build(doc =>
+            {
+                WordProcessingMLHeader header = new WordProcessingMLHeader();
+                WordProcessingMLFooter footer = new WordProcessingMLFooter();
+                foreach (Action<IContent> add in new Action<IContent>[] { header.AddContent, footer.AddContent })
+                {
+                    add(new Mark("w:br"));
+                    add(new Mark("w:cr"));
+                    add(new Paragraph("text"));
+                }
+                // A paragraph added without properties beside the contents.
+                header.AddParagraph(new Paragraph());
+                footer.AddParagraph(new Paragraph());
+                doc.CurrentSection.HeaderReferences.Add(new HeaderReference(HeaderFooterReferenceType.Default, header.RelationId));
+                doc.CurrentSection.FooterReferences.Add(new FooterReference(HeaderFooterReferenceType.Default, footer.RelationId));
+            }))
+            {
+                foreach (string type in new[] { "header", "footer" })
+                {
+                    XElement p = Xml(TargetOfType(package, type)).Root.Elements(W + "p").Single();
+                    Assert.Equal(new[] { "br", "cr", "t" }, p.Elements(W + "r").SelectMany(r => r.Elements()).Select(e => e.Name.LocalName));
+                }
+            }
+        }
+
         [Fact]
         public void FieldCode_PageCountIsAFieldAndAnUnwrittenTypeStandsForNothing()
         {

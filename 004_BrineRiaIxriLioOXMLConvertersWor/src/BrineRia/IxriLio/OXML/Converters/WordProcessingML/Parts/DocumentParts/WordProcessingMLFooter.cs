@@ -146,12 +146,12 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
                         }
 
                         // When exactly one paragraph was added through AddParagraph, its
-                        // paragraph-mark run properties are copied onto the last content
-                        // paragraph. The Paragraphs collection is then cleared so that paragraph
-                        // is not used again.
+                        // paragraph-mark run properties (none when it has no properties) are
+                        // copied onto the last content paragraph. The Paragraphs collection is
+                        // then cleared so that paragraph is not used again.
                         if (_paragraphs.Count == 1 && content.Equals(_contents[_contents.Count - 1]))
                         {
-                            p.Properties.RunPropertiesForPM = _paragraphs[0].Properties.RunPropertiesForPM;
+                            p.Properties.RunPropertiesForPM = _paragraphs[0].Properties?.RunPropertiesForPM;
                             _paragraphs.Clear();
                         }
                     }
@@ -261,11 +261,13 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
                 // If current paragraph is non-textual, add its content to the new paragraph
                 if (IsNonTextualParagraph(this._currentParagraph))
                 {
+                    int index = 0;
                     foreach (TextRun textRun in this._currentParagraph.TextRuns)
                     {
-                        // Each moved run goes in at the front, ahead of the new paragraph's own
-                        // runs.
-                        insertingParagraph.TextRuns.Insert(0, textRun);
+                        // The running index keeps the moved runs in their original order, ahead
+                        // of the new paragraph's own runs.
+                        insertingParagraph.TextRuns.Insert(index, textRun);
+                        index++;
 
                         // The new paragraph keeps its own current run if it has one. Otherwise a
                         // moved run becomes current.
@@ -275,6 +277,9 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
                         }
                     }
                     _paragraphs.Remove(this._currentParagraph);
+                    // A break-only paragraph made by AddContent sits in Contents; its runs now
+                    // belong to the new paragraph, so it must not be written again.
+                    this._contents.Remove(this._currentParagraph);
                 }
 
                 this._contents.Add(insertingParagraph);

@@ -111,10 +111,10 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
                         }
                         // This runs when exactly one paragraph was added through AddParagraph and
                         // this is the last content. That paragraph's paragraph-mark run properties
-                        // are copied here and the list is emptied.
+                        // (none when it has no properties) are copied here and the list is emptied.
                         if (_paragraphs.Count == 1 && c.Equals(_contents[_contents.Count - 1]))
                         {
-                            p.Properties.RunPropertiesForPM = _paragraphs[0].Properties.RunPropertiesForPM;
+                            p.Properties.RunPropertiesForPM = _paragraphs[0].Properties?.RunPropertiesForPM;
                             _paragraphs.Clear();
                         }
                     }
@@ -207,12 +207,17 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
                 // paragraph, ahead of the new paragraph's own runs.
                 if (IsNonTextualParagraph(_currentParagraph))
                 {
+                    // The running index keeps the carried runs in their original order.
+                    int index = 0;
                     foreach (TextRun tr in _currentParagraph.TextRuns)
                     {
-                        newValue.TextRuns.Insert(0, tr);
+                        newValue.TextRuns.Insert(index++, tr);
                         if (newValue.CurrentTextRun == null) newValue.CurrentTextRun = tr;
                     }
                     _paragraphs.Remove(_currentParagraph);
+                    // An image-only paragraph made by AddContent sits in Contents, so it is
+                    // removed there too; its runs are written in the new paragraph.
+                    _contents.Remove(_currentParagraph);
                 }
 
                 _contents.Add(newValue);
