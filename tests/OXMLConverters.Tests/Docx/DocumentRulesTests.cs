@@ -231,14 +231,16 @@ namespace OXMLConverters.Tests.Docx
         }
 
         [Fact]
-        public void TwoPictures_EachImagePartHoldsItsOwnBytes_NoStrayTempFolderInWorkingFolder()
+        public void TwoPictures_EachImagePartHoldsItsOwnBytes_CallersFileKept_NoStrayTempFolderInWorkingFolder()
         {
             byte[] first = { 1, 2, 3 }, second = { 4, 5, 6, 7 };
             string[] ids = new string[2];
+            string callersFile = Path.Combine(Path.GetTempPath(), "docx-test-" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(callersFile, second);
             using (Package package = Build(doc =>
             {
                 ids[0] = new WordProcessingMLImage(first, "png").RelationId;
-                ids[1] = new WordProcessingMLImage(second, "png").RelationId;
+                ids[1] = new WordProcessingMLImage(callersFile).RelationId;
             }))
             {
                 foreach (var (id, bytes) in new[] { (ids[0], first), (ids[1], second) })
@@ -250,6 +252,16 @@ namespace OXMLConverters.Tests.Docx
                     }
             }
             Assert.DoesNotContain(Directory.GetFileSystemEntries(Directory.GetCurrentDirectory()), e => Path.GetFileName(e).Contains('\\'));
+            Assert.True(File.Exists(callersFile));
+            File.Delete(callersFile);
+        }
+
+        [Fact]
+        public void Picture_FileThatCannotBeReadFailsTheWrite()
+        {
+            string missing = Path.Combine(Path.GetTempPath(), "docx-test-" + Guid.NewGuid().ToString("N") + ".png");
+            Assert.Throws<FileNotFoundException>(() => Build(doc => new WordProcessingMLImage(missing)));
+            BrineRia.IxriLio.OXML.Converters.WordProcessingML.WordProcessingMLPackage.Current?.FinalizePackage();
         }
     }
 }

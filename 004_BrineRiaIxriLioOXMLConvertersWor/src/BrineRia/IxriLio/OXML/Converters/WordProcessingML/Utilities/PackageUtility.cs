@@ -313,8 +313,10 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Utilities
                 if (fileContent.Length > ImageFileSizeQuotaForConvertion)
                 {
                     fileName = tempFolder + "File_" + (existingFiles.Length + 1) + ".jpg";
-                    Image image = Image.FromStream(new MemoryStream(fileContent));
-                    image.Save(fileName, ImageFormat.Jpeg);
+                    using (Image image = Image.FromStream(new MemoryStream(fileContent)))
+                    {
+                        image.Save(fileName, ImageFormat.Jpeg);
+                    }
                 }
                 else
                 {

@@ -33,6 +33,12 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
         private byte[] _fileByteArray;
 
         /// <summary>
+        /// True when the file is the temporary copy of the image bytes, which is deleted once
+        /// written. A caller's own file is left in place.
+        /// </summary>
+        private bool _isTempFile;
+
+        /// <summary>
         /// General Constructor Logic.
         /// </summary>
         private void constructorLogic()
@@ -68,6 +74,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
         {
             // The bytes are buffered on disk. createTempFile returns null if writing fails.
             _fileName = PackageUtility.createTempFile(imageArray, imageType);            
+            _isTempFile = true;
             _fileExtension = imageType;
             constructorLogic();
         }
@@ -90,14 +97,18 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
             {
                 if (_fileName != null)
                 {
-                    Stream streamToWrite = protectedPhysicalPart.GetStream();
+                    using (Stream streamToWrite = protectedPhysicalPart.GetStream())
+                    {
+                        _fileByteArray = File.ReadAllBytes(_fileName);
 
-                    _fileByteArray = File.ReadAllBytes(_fileName);
-
-                    streamToWrite.Write(_fileByteArray, 0, _fileByteArray.Length);
+                        streamToWrite.Write(_fileByteArray, 0, _fileByteArray.Length);
+                    }
                     // The temporary file is removed once its bytes are copied into the part, so
-                    // this branch can succeed only once per instance.
-                    File.Delete(_fileName);
+                    // this branch can succeed only once per instance. A caller's file is kept.
+                    if (_isTempFile)
+                    {
+                        File.Delete(_fileName);
+                    }
                 }
                 else
                 {
@@ -105,17 +116,19 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
                     // actually wrote.
                     string tempFileName = PackageUtility.createTempImage(_fileByteArray);
 
-                    Stream streamToWrite = protectedPhysicalPart.GetStream();
+                    using (Stream streamToWrite = protectedPhysicalPart.GetStream())
+                    {
+                        _fileByteArray = File.ReadAllBytes(tempFileName);
 
-                    _fileByteArray = File.ReadAllBytes(tempFileName);
-
-                    streamToWrite.Write(_fileByteArray, 0, _fileByteArray.Length);
+                        streamToWrite.Write(_fileByteArray, 0, _fileByteArray.Length);
+                    }
                     File.Delete(tempFileName);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToLower();
+                // The caller is told: a package must not be saved with an empty image part.
+                throw;
             }
             return;
         }
