@@ -174,8 +174,8 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
                 if (IsCircleText())
                 {
                     // Circle text forces centered justification on the stored properties,
-                    // overriding any earlier alignment.
-                    this.pPr.Justifyprop.Value = JustifyType.center;
+                    // overriding any earlier alignment or setting one where there was none.
+                    this.pPr.Justifyprop = new Justify(JustifyType.center);
                 }
 
                 pPrElement = pPr.Generate(element);
@@ -185,9 +185,9 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
 
 
             #region Paragraph Style
-            // A style is only written and registered when properties exist and produced an
-            // element. A Style set without Properties is ignored.
-            if (paragraphStyle != null && pPrElement != null)
+            // A set style is always written and registered. Without Properties, the branch below
+            // makes them so the w:pStyle has a w:pPr to go in.
+            if (paragraphStyle != null)
             {
                 // The style is added to the styles part so the w:pStyle id below refers to a
                 // defined style.
@@ -205,7 +205,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
 
                     if (IsCircleText())
                     {
-                        this.pPr.Justifyprop.Value = JustifyType.center;
+                        this.pPr.Justifyprop = new Justify(JustifyType.center);
                     }
 
                     pPrElement = pPr.Generate(element);

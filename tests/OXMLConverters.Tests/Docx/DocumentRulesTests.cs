@@ -215,18 +215,27 @@ namespace OXMLConverters.Tests.Docx
         }
 
         [Fact]
-        public void ParagraphStyle_WithoutParagraphPropertiesIsNotWritten()
+        public void ParagraphStyle_WithoutParagraphPropertiesIsWrittenAndCircleTextIsCentred()
         {
             using (Package package = Build(doc =>
             {
-                Paragraph p = new Paragraph("plain");
-                p.Style = new BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElements.ParagraphStyle { StyleId = "Unused" };
-                doc.AddContent(p);
+                foreach (ParagraphProperties properties in new[] { null, new ParagraphProperties() })
+                {
+                    Paragraph p = new Paragraph("circled");
+                    p.AddTextRun(new TextRun { FormObj = new CircleTextBegin() });
+                    p.Properties = properties;
+                    p.Style = new BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElements.ParagraphStyle { StyleId = "Plain" };
+                    doc.AddContent(p);
+                }
             }))
             {
-                Assert.Empty(Body(package).Descendants(W + "pStyle"));
-                Assert.DoesNotContain(Xml(TargetOfType(package, "styles")).Root.Elements(W + "style"),
-                    s => (string)s.Attribute(W + "styleId") == "Unused");
+                Assert.All(Body(package).Elements(W + "p").Take(2), p =>
+                {
+                    Assert.Equal("Plain", Val(p.Element(W + "pPr").Element(W + "pStyle")));
+                    Assert.Equal("center", Val(p.Element(W + "pPr").Element(W + "jc")));
+                });
+                Assert.Contains(Xml(TargetOfType(package, "styles")).Root.Elements(W + "style"),
+                    s => (string)s.Attribute(W + "styleId") == "Plain");
             }
         }
 
