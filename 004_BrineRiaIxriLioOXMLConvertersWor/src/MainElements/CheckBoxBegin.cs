@@ -68,6 +68,9 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
 				// Sets Attribute
 				XmlUtility.AddAttributeToNode(fldCharNode, "w:fldCharType", "begin");
 			
+				// The form-field data goes inside the begin field character.
+				GenerateBody(fldCharNode);
+
 				// Add to Run Node
 				runNode.AppendChild(fldCharNode);
 
@@ -101,19 +104,19 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
 			/// <summary>
 		/// Generates Form Body
 		/// </summary>
-		/// <param name="parent"></param>
+		/// <param name="parent">The begin field character (w:fldChar).</param>
 		/// <returns></returns>
 		private XmlNode GenerateBody(XmlNode parent)
 		{
-			// This run carries the w:ffData form-field data: the name, the size and the checked
-			// state.
-			XmlNode node = base.Generate(parent);
+			// The w:ffData form-field data goes into the begin field character: the name, then
+			// the check box with its size and checked state.
+			XmlNode node = parent;
 			XmlNode ffDataNode=XmlUtility.CreateNode(node, "w:ffData");
 
 			XmlNode CheckBoxNode = XmlUtility.AddChildToNode(ffDataNode, "w:checkBox");
 
 			// Sets CheckBox Name 
-			XmlNode CheckBoxName = XmlUtility.AddChildToNode(CheckBoxNode, "w:name");
+			XmlNode CheckBoxName = XmlUtility.AddChildToNode(ffDataNode, "w:name");
 			XmlUtility.AddAttributeToNode(CheckBoxName, "w:val" , Name);
 
 			// Sets CheckBox Size
@@ -134,15 +137,14 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
 
 		#region Overloaded/Main Generate
 		/// <summary>
-		/// The runs are appended to the parent in a fixed order: the base run, the field begin, the
-		/// instruction, then the form data. Only the last run is returned.
+		/// The runs are appended to the parent in a fixed order: the base run, the field begin with
+		/// the form data, then the instruction. Only the last run is returned.
 		/// </summary>
 		public override XmlNode Generate(XmlNode parent)
 		{
 			base.Generate(parent);
 			GenerateBegin(parent);
-			GenerateFormObject(parent);
-			return GenerateBody(parent);
+			return GenerateFormObject(parent);
 		}
 
 		#endregion

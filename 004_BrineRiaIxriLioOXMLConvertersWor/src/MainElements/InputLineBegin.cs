@@ -36,7 +36,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
         }
 
         /// <summary>
-        /// Each generator below creates its own run element from the base tag w:r.
+        /// Each generator below but GenerateBody creates its own run element from the base tag w:r.
         /// </summary>
         private XmlNode GenerateBegin(XmlNode parent)
         {
@@ -44,6 +44,8 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
 
             XmlNode begin = XmlUtility.CreateNode(runNode, "w:fldChar");
             XmlUtility.AddAttributeToNode(begin, "w:fldCharType", "begin");
+            // The form-field data goes inside the begin field character.
+            GenerateBody(begin);
             runNode.AppendChild(begin);
 
             return runNode;
@@ -76,7 +78,8 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
 
         private XmlNode GenerateBody(XmlNode parent)
         {
-            XmlNode runNode = base.Generate(parent);
+            // parent is the begin field character (w:fldChar).
+            XmlNode runNode = parent;
 
             XmlNode body = XmlUtility.CreateNode(runNode, "w:ffData");
 
@@ -109,11 +112,10 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
         public override XmlNode Generate(XmlNode parent)
         {
             // Each call appends a separate w:r to parent, in this order: the base run, fldChar
-            // begin, form data, the FORMTEXT instruction, fldChar separate. The begin, instruction
-            // and separate parts must keep this order. Only the last run is returned.
+            // begin holding the form data, the FORMTEXT instruction, fldChar separate. The begin,
+            // instruction and separate parts must keep this order. Only the last run is returned.
             base.Generate(parent);
             GenerateBegin(parent);
-            GenerateBody(parent);
             GenerateFormObject(parent);
             return GenerateFldChar(parent);
         }

@@ -196,6 +196,29 @@ namespace OXMLConverters.Tests.Docx
         }
 
         [Fact]
+        public void FormFields_FormDataWithItsNameSitsInTheBeginFieldCharacter()
+        {
+            using (Package package = Build(doc =>
+            {
+                Paragraph p = new Paragraph();
+                p.AddTextRun(new TextRun { FormObj = new CheckBoxBegin(true) { Name = "Agree", Size = 20 } });
+                p.AddTextRun(new TextRun { FormObj = new FormObjectEnd() });
+                p.AddTextRun(new TextRun { FormObj = new InputLineBegin { Name = "Text" } });
+                p.AddTextRun(new TextRun { FormObj = new FormObjectEnd() });
+                doc.AddContent(p);
+            }))
+            {
+                XElement[] field = Body(package).Element(W + "p").Elements(W + "r").SelectMany(r => r.Elements()).ToArray();
+                Assert.Equal(new[] { "fldChar", "instrText", "fldChar", "fldChar", "instrText", "fldChar", "fldChar" }, field.Select(e => e.Name.LocalName));
+                Assert.Equal("Text", Val(field[3].Element(W + "ffData").Element(W + "name")));
+                XElement ffData = field[0].Element(W + "ffData");
+                Assert.Equal(new[] { "name", "checkBox" }, ffData.Elements().Select(e => e.Name.LocalName));
+                Assert.Equal("Agree", Val(ffData.Element(W + "name")));
+                Assert.Equal("true", Val(ffData.Element(W + "checkBox").Element(W + "checked")));
+            }
+        }
+
+        [Fact]
         public void Table_WithoutPropertiesOrGridStillWritesTheRequiredChildren()
         {
             using (Package package = Build(doc =>
