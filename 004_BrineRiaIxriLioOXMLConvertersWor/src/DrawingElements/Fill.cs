@@ -104,9 +104,9 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.DrawingElem
 
         public static Fill GetTransparentFill()
         {
-            // Sets every attribute explicitly: both opacities 1, recolor and rotate "f", type
-            // solid.
-            return new Fill(1, 1, false, false, FillType.solid);
+            // Sets every attribute explicitly: both opacities 0, fully transparent, recolor and
+            // rotate "f", type solid.
+            return new Fill(0, 0, false, false, FillType.solid);
         }
     }
 }

@@ -46,6 +46,8 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.DrawingElem
 
         public override XmlNode Generate(System.Xml.XmlNode parent)
         {
+            // Each call builds the value afresh.
+            Style.Clear();
             if (LayoutFlow != "horizontal")
             {
                 Style.Append(";layout-flow:" + LayoutFlow);

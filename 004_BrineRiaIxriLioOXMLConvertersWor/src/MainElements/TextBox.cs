@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Xml;
 using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.DrawingElements;
 using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.SettingsElements.Items;
@@ -106,26 +107,32 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElement
             if (this.InternalMargins != null)
             {
                 string sInset = "";
-                // A side equal to its default is skipped: left and right default to 0.1 inch, top
+                // A side equal to its default is left empty, its slot kept, so the values stay in
+                // the order left, top, right, bottom: left and right default to 0.1 inch, top
                 // and bottom to 0.05 inch. At 1440 twips per inch these are 144 and 72 twips. The
-                // comparison is exact.
+                // comparison is exact. Points are written with a decimal point whatever the culture.
                 if (UnitConverterUtilityNumeric.TwipsToInches(this.InternalMargins.Left) != 0.1)
                 {
-                    sInset += UnitConverterUtilityNumeric.TwipsToPoints(InternalMargins.Left) + "pt";
+                    sInset += UnitConverterUtilityNumeric.TwipsToPoints(InternalMargins.Left).ToString(CultureInfo.InvariantCulture) + "pt";
                 }
+                sInset += ", ";
                 if (UnitConverterUtilityNumeric.TwipsToInches(this.InternalMargins.Top) != 0.05)
                 {
-                    sInset += ", " + UnitConverterUtilityNumeric.TwipsToPoints(InternalMargins.Top) + "pt";
+                    sInset += UnitConverterUtilityNumeric.TwipsToPoints(InternalMargins.Top).ToString(CultureInfo.InvariantCulture) + "pt";
                 }
+                sInset += ", ";
                 if (UnitConverterUtilityNumeric.TwipsToInches(this.InternalMargins.Right) != 0.1)
                 {
-                    sInset += ", " + UnitConverterUtilityNumeric.TwipsToPoints(InternalMargins.Right) + "pt";
+                    sInset += UnitConverterUtilityNumeric.TwipsToPoints(InternalMargins.Right).ToString(CultureInfo.InvariantCulture) + "pt";
                 }
+                sInset += ", ";
                 if (UnitConverterUtilityNumeric.TwipsToInches(this.InternalMargins.Bottom)!= 0.05)
                 {
-                    sInset += ", " + UnitConverterUtilityNumeric.TwipsToPoints(InternalMargins.Bottom) + "pt";
+                    sInset += UnitConverterUtilityNumeric.TwipsToPoints(InternalMargins.Bottom).ToString(CultureInfo.InvariantCulture) + "pt";
                 }
-                // When every side is at its default, the inset attribute is left out.
+                // Empty slots at the end are dropped. When every side is at its default, the inset
+                // attribute is left out.
+                sInset = sInset.TrimEnd(',', ' ');
                 if (!String.IsNullOrEmpty(sInset))
                 {
                     XmlUtility.AddAttributeToNode(textBoxNode, "inset", sInset);

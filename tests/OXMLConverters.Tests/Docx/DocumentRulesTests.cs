@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.IO.Packaging;
 using System.Linq;
+using System.Threading;
 using System.Xml.Linq;
+using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.DrawingElements;
 using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElements;
 using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElements.Tables;
 using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.NumberingElements.Items;
@@ -215,6 +218,37 @@ namespace OXMLConverters.Tests.Docx
                 Assert.Equal(new[] { "name", "checkBox" }, ffData.Elements().Select(e => e.Name.LocalName));
                 Assert.Equal("Agree", Val(ffData.Element(W + "name")));
                 Assert.Equal("true", Val(ffData.Element(W + "checkBox").Element(W + "checked")));
+            }
+        }
+
+        [Fact]
+        public void TextBox_InsetKeepsEachSideInItsPlaceWithADecimalPoint_TransparentFillIsClear()
+        {
+            XNamespace v = "urn:schemas-microsoft-com:vml";
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (Package package = Build(doc =>
+                {
+                    // Left and right 150 twips, top and bottom at their default of 72.
+                    TextBox box = new TextBox { AssociatedShape = new Shape { Fill = Fill.GetTransparentFill() }, InternalMargins = new Margins(72, 72, 150, 150) };
+                    box.TextBoxContent.Contents.Add(new Paragraph("boxed"));
+                    TextRun run = new TextRun();
+                    run.RunContents.Add(box);
+                    Paragraph p = new Paragraph();
+                    p.AddTextRun(run);
+                    doc.AddContent(p);
+                }))
+                {
+                    XElement shape = Body(package).Descendants(v + "shape").Single();
+                    Assert.Equal("7.5pt, , 7.5pt", (string)shape.Element(v + "textbox").Attribute("inset"));
+                    Assert.Equal("0", (string)shape.Element(v + "fill").Attribute("opacity"));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
             }
         }
 
