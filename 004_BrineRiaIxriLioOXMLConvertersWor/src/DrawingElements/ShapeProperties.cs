@@ -67,9 +67,9 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.DrawingElem
         {
             XmlNode node = null;
 
-            // Written only when a transform or preset geometry is set; otherwise null is returned
-            // and nothing is appended.
-            if ((_TwoDTransform != null) || (_PresetGeometry != null))
+            // Written only when a transform, preset geometry or custom geometry is set; otherwise
+            // null is returned and nothing is appended.
+            if ((_TwoDTransform != null) || (_PresetGeometry != null) || (_CustomGeometry != null))
             {
                 node = base.Generate(parent);
 

@@ -60,6 +60,8 @@ namespace OXMLConverters.Tests.Docx
                 run.Properties.Fonts = new RunFonts();
                 run.Properties.Fonts.TextRunFont = new WFont();
                 run.Properties.Fonts.AsciiFont = "Arial";
+                run.Properties.BackGround = new HighLight(0xFFFF00);
+                run.Properties.Rtl = new Rtl(true);
                 run.RunContents.Add(new RunText("Bold red"));
                 p.AddTextRun(run);
                 doc.AddContent(p);
@@ -68,7 +70,10 @@ namespace OXMLConverters.Tests.Docx
                 XElement p = Body(package).Element(W + "p");
                 Assert.Equal("right", Val(p.Element(W + "pPr").Element(W + "jc")));
                 XElement rPr = p.Element(W + "r").Element(W + "rPr");
+                Assert.Equal(new[] { "rFonts", "b", "color", "sz", "highlight", "rtl" }, rPr.Elements().Select(e => e.Name.LocalName));
                 Assert.Equal("true", Val(rPr.Element(W + "b")));
+                Assert.Equal("yellow", Val(rPr.Element(W + "highlight")));
+                Assert.Equal("true", Val(rPr.Element(W + "rtl")));
                 Assert.Equal("FF0000", Val(rPr.Element(W + "color")));
                 Assert.Equal("28", Val(rPr.Element(W + "sz")));
                 Assert.Equal("Arial", (string)rPr.Element(W + "rFonts").Attribute(W + "ascii"));
@@ -99,6 +104,7 @@ namespace OXMLConverters.Tests.Docx
                 XElement style = Xml(TargetOfType(package, "styles")).Root.Elements(W + "style")
                     .Single(s => (string)s.Attribute(W + "styleId") == "Quote");
                 Assert.Equal("paragraph", (string)style.Attribute(W + "type"));
+                Assert.Equal("Quote", Val(style.Elements().First()));
                 Assert.NotNull(style.Element(W + "rPr").Element(W + "i"));
             }
         }
@@ -243,6 +249,7 @@ namespace OXMLConverters.Tests.Docx
                 PictureDrawing pic = new PictureDrawing();
                 pic.PictureFill = new PictureFill();
                 pic.PictureFill.Blip = new Blip(image.RelationId);
+                pic.ShapeProperties = new ShapeProperties { CustomGeometry = new CustomGeometry() };
                 InlineDrawing inline = new InlineDrawing();
                 inline.Extent = new Extent(1440, 1440);
                 inline.Graphic = new Graphic();
@@ -258,6 +265,7 @@ namespace OXMLConverters.Tests.Docx
                 XElement blip = Body(package).Descendants(A + "blip").Single();
                 PackagePart image = Target(package, MainPart(package), (string)blip.Attribute(R + "embed"));
                 Assert.Equal("image/png", image.ContentType);
+                Assert.NotNull(Body(package).Descendants(A + "custGeom").Single().Element(A + "pathLst"));
                 using (Stream stream = image.GetStream(FileMode.Open, FileAccess.Read))
                 using (MemoryStream copy = new MemoryStream())
                 {

@@ -80,6 +80,12 @@ namespace OXMLConverters.Tests.Docx
         }
 
         [Fact]
+        public void HexToChar_ReadsTheDigitsAsHex()
+        {
+            Assert.Equal('A', BrineRia.IxriLio.OXML.Converters.WordProcessingML.Utilities.UnitConverterUtilityNumeric.HexToChar(41));
+        }
+
+        [Fact]
         public void LevelClone_IsADeepCopy()
         {
             Level level = new Level(1, BulletsTypes.Decimal);

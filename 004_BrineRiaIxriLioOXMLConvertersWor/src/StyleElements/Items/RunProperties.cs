@@ -152,6 +152,8 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElemen
             if (_UnderLine != null) { _UnderLine.Generate(xnRunProperty); }
             if (_shading != null) { _shading.Generate(xnRunProperty); }
             if (_VerticalAlignment != null) { _VerticalAlignment.Generate(xnRunProperty); }
+            // In w:rPr the right-to-left setting is w:rtl; w:bidi, Rtl's own tag, is the paragraph's.
+            if (_Rtl != null) { _Rtl.TagName = "w:rtl"; _Rtl.Generate(xnRunProperty); }
             if (_Lang != null) { _Lang.Generate(xnRunProperty); }
 
             return xnRunProperty;

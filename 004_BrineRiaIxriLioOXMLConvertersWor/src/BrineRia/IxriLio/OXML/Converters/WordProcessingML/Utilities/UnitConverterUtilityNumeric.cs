@@ -24,7 +24,9 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Utilities
         [CLSCompliant(false)]
         public static char HexToChar(uint hexValue)
         {
-            return Convert.ToChar(Convert.ToInt32(hexValue.ToString(CultureInfo.InvariantCulture), 16).ToString(CultureInfo.InvariantCulture));
+            // The decimal digits of the value are read as hex. For example, 41 gives 0x41, which
+            // is 'A'.
+            return Convert.ToChar(Convert.ToInt32(hexValue.ToString(CultureInfo.InvariantCulture), 16));
         }
 
         /// <summary>
