@@ -44,7 +44,10 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML
             {
                 lock (syncLock)
                 {
-                    instance = new WordProcessingMLPackage(path);
+                    if (instance == null)
+                    {
+                        instance = new WordProcessingMLPackage(path);
+                    }
                 }
             }
 
@@ -75,7 +78,12 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML
         {
             PackageUtility.clearTempFiles();
 
-            // Always replaces the current instance, even if another package is open.
+            // Always replaces the current instance. A package still open is closed first, so its
+            // file is not left open.
+            if (instance != null)
+            {
+                instance._PhysicalPackage.Close();
+            }
             instance = new WordProcessingMLPackage(path);
             return instance;
         }

@@ -41,7 +41,10 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
             {
                 lock (syncLock)
                 {
-                    instance = new WordProcessingMLNumbering();
+                    if (instance == null)
+                    {
+                        instance = new WordProcessingMLNumbering();
+                    }
                 }
             }
             return (WordProcessingMLNumbering)instance;

@@ -29,7 +29,10 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
             {
                 lock (syncLock)
                 {
-                    instance = new WordProcessingMLSettings();
+                    if (instance == null)
+                    {
+                        instance = new WordProcessingMLSettings();
+                    }
                 }
             }
             return (WordProcessingMLSettings)instance;

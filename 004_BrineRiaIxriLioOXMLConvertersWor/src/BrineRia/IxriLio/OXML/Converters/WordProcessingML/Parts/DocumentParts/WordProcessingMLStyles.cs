@@ -55,7 +55,10 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
             {
                 lock (syncLock)
                 {
-                    instance = new WordProcessingMLStyles();
+                    if (instance == null)
+                    {
+                        instance = new WordProcessingMLStyles();
+                    }
                 }
             }
             return (WordProcessingMLStyles)instance;

@@ -24,7 +24,10 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.PackageParts
             {
                 lock (syncLock)
                 {
-                    instance = new WordProcessingMLDocProps();
+                    if (instance == null)
+                    {
+                        instance = new WordProcessingMLDocProps();
+                    }
                 }
             }
             return (WordProcessingMLDocProps)instance;

@@ -33,7 +33,10 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.PackageParts
             {
                 lock (syncLock)
                 {
-                    instance = new WordProcessingMLDocument();
+                    if (instance == null)
+                    {
+                        instance = new WordProcessingMLDocument();
+                    }
                 }
                 // The parts every document refers to are written with it, even if they were
                 // made before the package was open.
