@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.IO.Packaging;
 using System.Linq;
+using System.Threading;
 using System.Xml.Linq;
+using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.DrawingElements;
 using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElements;
 using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.MainElements.Tables;
 using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.NumberingElements.Items;
@@ -77,6 +80,12 @@ namespace OXMLConverters.Tests.Docx
         }
 
         [Fact]
+        public void HexToChar_ReadsTheDigitsAsHex()
+        {
+            Assert.Equal('A', BrineRia.IxriLio.OXML.Converters.WordProcessingML.Utilities.UnitConverterUtilityNumeric.HexToChar(41));
+        }
+
+        [Fact]
         public void LevelClone_IsADeepCopy()
         {
             Level level = new Level(1, BulletsTypes.Decimal);
@@ -142,6 +151,40 @@ namespace OXMLConverters.Tests.Docx
             }
         }
 
+        /// <summary>Block content hosted in a run, as a caller defines it (a break or an image).</summary>
+        private sealed class Mark : BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.Element, IPContent
+        {
+            public Mark(string tagName) : base(tagName) { }
+        }
+
+        [Fact]
+        public void HeaderAndFooter_BreakOnlyParagraphJoinsTheNextOnceAndInOrder()
+        {
+            using (Package package = Build(doc =>
+            {
+                WordProcessingMLHeader header = new WordProcessingMLHeader();
+                WordProcessingMLFooter footer = new WordProcessingMLFooter();
+                foreach (Action<IContent> add in new Action<IContent>[] { header.AddContent, footer.AddContent })
+                {
+                    add(new Mark("w:br"));
+                    add(new Mark("w:cr"));
+                    add(new Paragraph("text"));
+                }
+                // A paragraph added without properties beside the contents.
+                header.AddParagraph(new Paragraph());
+                footer.AddParagraph(new Paragraph());
+                doc.CurrentSection.HeaderReferences.Add(new HeaderReference(HeaderFooterReferenceType.Default, header.RelationId));
+                doc.CurrentSection.FooterReferences.Add(new FooterReference(HeaderFooterReferenceType.Default, footer.RelationId));
+            }))
+            {
+                foreach (string type in new[] { "header", "footer" })
+                {
+                    XElement p = Xml(TargetOfType(package, type)).Root.Elements(W + "p").Single();
+                    Assert.Equal(new[] { "br", "cr", "t" }, p.Elements(W + "r").SelectMany(r => r.Elements()).Select(e => e.Name.LocalName));
+                }
+            }
+        }
+
         [Fact]
         public void FieldCode_PageCountIsAFieldAndAnUnwrittenTypeStandsForNothing()
         {
@@ -158,6 +201,60 @@ namespace OXMLConverters.Tests.Docx
                 XElement p = Body(package).Element(W + "p");
                 Assert.Equal(" NUMPAGES ", (string)p.Element(W + "fldSimple").Attribute(W + "instr"));
                 Assert.DoesNotContain(p.Descendants(W + "t"), t => t.Value == "hidden");
+            }
+        }
+
+        [Fact]
+        public void FormFields_FormDataWithItsNameSitsInTheBeginFieldCharacter()
+        {
+            using (Package package = Build(doc =>
+            {
+                Paragraph p = new Paragraph();
+                p.AddTextRun(new TextRun { FormObj = new CheckBoxBegin(true) { Name = "Agree", Size = 20 } });
+                p.AddTextRun(new TextRun { FormObj = new FormObjectEnd() });
+                p.AddTextRun(new TextRun { FormObj = new InputLineBegin { Name = "Text" } });
+                p.AddTextRun(new TextRun { FormObj = new FormObjectEnd() });
+                doc.AddContent(p);
+            }))
+            {
+                XElement[] field = Body(package).Element(W + "p").Elements(W + "r").SelectMany(r => r.Elements()).ToArray();
+                Assert.Equal(new[] { "fldChar", "instrText", "fldChar", "fldChar", "instrText", "fldChar", "fldChar" }, field.Select(e => e.Name.LocalName));
+                Assert.Equal("Text", Val(field[3].Element(W + "ffData").Element(W + "name")));
+                XElement ffData = field[0].Element(W + "ffData");
+                Assert.Equal(new[] { "name", "checkBox" }, ffData.Elements().Select(e => e.Name.LocalName));
+                Assert.Equal("Agree", Val(ffData.Element(W + "name")));
+                Assert.Equal("true", Val(ffData.Element(W + "checkBox").Element(W + "checked")));
+            }
+        }
+
+        [Fact]
+        public void TextBox_InsetKeepsEachSideInItsPlaceWithADecimalPoint_TransparentFillIsClear()
+        {
+            XNamespace v = "urn:schemas-microsoft-com:vml";
+            CultureInfo before = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (Package package = Build(doc =>
+                {
+                    // Left and right 150 twips, top and bottom at their default of 72.
+                    TextBox box = new TextBox { AssociatedShape = new Shape { Fill = Fill.GetTransparentFill() }, InternalMargins = new Margins(72, 72, 150, 150) };
+                    box.TextBoxContent.Contents.Add(new Paragraph("boxed"));
+                    TextRun run = new TextRun();
+                    run.RunContents.Add(box);
+                    Paragraph p = new Paragraph();
+                    p.AddTextRun(run);
+                    doc.AddContent(p);
+                }))
+                {
+                    XElement shape = Body(package).Descendants(v + "shape").Single();
+                    Assert.Equal("7.5pt, , 7.5pt", (string)shape.Element(v + "textbox").Attribute("inset"));
+                    Assert.Equal("0", (string)shape.Element(v + "fill").Attribute("opacity"));
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = before;
             }
         }
 
@@ -181,30 +278,41 @@ namespace OXMLConverters.Tests.Docx
         }
 
         [Fact]
-        public void ParagraphStyle_WithoutParagraphPropertiesIsNotWritten()
+        public void ParagraphStyle_WithoutParagraphPropertiesIsWrittenAndCircleTextIsCentred()
         {
             using (Package package = Build(doc =>
             {
-                Paragraph p = new Paragraph("plain");
-                p.Style = new BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElements.ParagraphStyle { StyleId = "Unused" };
-                doc.AddContent(p);
+                foreach (ParagraphProperties properties in new[] { null, new ParagraphProperties() })
+                {
+                    Paragraph p = new Paragraph("circled");
+                    p.AddTextRun(new TextRun { FormObj = new CircleTextBegin() });
+                    p.Properties = properties;
+                    p.Style = new BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElements.ParagraphStyle { StyleId = "Plain" };
+                    doc.AddContent(p);
+                }
             }))
             {
-                Assert.Empty(Body(package).Descendants(W + "pStyle"));
-                Assert.DoesNotContain(Xml(TargetOfType(package, "styles")).Root.Elements(W + "style"),
-                    s => (string)s.Attribute(W + "styleId") == "Unused");
+                Assert.All(Body(package).Elements(W + "p").Take(2), p =>
+                {
+                    Assert.Equal("Plain", Val(p.Element(W + "pPr").Element(W + "pStyle")));
+                    Assert.Equal("center", Val(p.Element(W + "pPr").Element(W + "jc")));
+                });
+                Assert.Contains(Xml(TargetOfType(package, "styles")).Root.Elements(W + "style"),
+                    s => (string)s.Attribute(W + "styleId") == "Plain");
             }
         }
 
         [Fact]
-        public void TwoPictures_EachImagePartHoldsItsOwnBytes_NoStrayTempFolderInWorkingFolder()
+        public void TwoPictures_EachImagePartHoldsItsOwnBytes_CallersFileKept_NoStrayTempFolderInWorkingFolder()
         {
             byte[] first = { 1, 2, 3 }, second = { 4, 5, 6, 7 };
             string[] ids = new string[2];
+            string callersFile = Path.Combine(Path.GetTempPath(), "docx-test-" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(callersFile, second);
             using (Package package = Build(doc =>
             {
                 ids[0] = new WordProcessingMLImage(first, "png").RelationId;
-                ids[1] = new WordProcessingMLImage(second, "png").RelationId;
+                ids[1] = new WordProcessingMLImage(callersFile).RelationId;
             }))
             {
                 foreach (var (id, bytes) in new[] { (ids[0], first), (ids[1], second) })
@@ -216,6 +324,16 @@ namespace OXMLConverters.Tests.Docx
                     }
             }
             Assert.DoesNotContain(Directory.GetFileSystemEntries(Directory.GetCurrentDirectory()), e => Path.GetFileName(e).Contains('\\'));
+            Assert.True(File.Exists(callersFile));
+            File.Delete(callersFile);
+        }
+
+        [Fact]
+        public void Picture_FileThatCannotBeReadFailsTheWrite()
+        {
+            string missing = Path.Combine(Path.GetTempPath(), "docx-test-" + Guid.NewGuid().ToString("N") + ".png");
+            Assert.Throws<FileNotFoundException>(() => Build(doc => new WordProcessingMLImage(missing)));
+            BrineRia.IxriLio.OXML.Converters.WordProcessingML.WordProcessingMLPackage.Current?.FinalizePackage();
         }
     }
 }
