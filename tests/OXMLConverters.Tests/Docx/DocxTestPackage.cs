@@ -24,12 +24,17 @@ namespace OXMLConverters.Tests.Docx
         {
             string path = Path.Combine(Path.GetTempPath(), "docx-test-" + Guid.NewGuid().ToString("N") + ".docx");
             WordProcessingMLPackage package = WordProcessingMLPackage.CreatePackage(path);
-            fill(WordProcessingMLDocument.GetInstance());
-            package.WritePackage();
-            package.FinalizePackage();
-            byte[] bytes = File.ReadAllBytes(path);
-            File.Delete(path);
-            return Package.Open(new MemoryStream(bytes), FileMode.Open, FileAccess.Read);
+            try
+            {
+                fill(WordProcessingMLDocument.GetInstance());
+                package.WritePackage();
+                package.FinalizePackage();
+                return Package.Open(new MemoryStream(File.ReadAllBytes(path)), FileMode.Open, FileAccess.Read);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         public static PackagePart MainPart(Package package)

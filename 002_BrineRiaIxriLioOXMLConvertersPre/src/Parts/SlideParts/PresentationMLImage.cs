@@ -61,7 +61,8 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
 		public PresentationMLImage(byte[] imageArray, string imageType)
 		{
 			// The bytes go to a temporary file so that both constructors share the file-based copy
-			// in AddPartToPackage.
+			// in AddPartToPackage; the bytes are kept for when no temporary file could be written.
+			_fileByteArray = imageArray;
 			_fileName = PackageUtility.createTempFile(imageArray, imageType);
 			_isTempFile = true;
 			this._fileExtension = imageType;

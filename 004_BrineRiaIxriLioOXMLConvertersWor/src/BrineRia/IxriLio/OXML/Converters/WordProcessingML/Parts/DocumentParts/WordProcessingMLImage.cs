@@ -72,7 +72,9 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
         /// </summary>
         public WordProcessingMLImage(byte[] imageArray, string imageType)
         {
-            // The bytes are buffered on disk. createTempFile returns null if writing fails.
+            // The bytes are buffered on disk. createTempFile returns null if writing fails, and
+            // the kept bytes are then written from memory.
+            _fileByteArray = imageArray;
             _fileName = PackageUtility.createTempFile(imageArray, imageType);            
             _isTempFile = true;
             _fileExtension = imageType;
