@@ -1,4 +1,4 @@
-// Stand-in for the Livet library, written from its callers (003_TwDsUi, 006_RecordImageConvert).
+// Stand-in for the Livet library, written from its callers (TwDsUi, RecordImageConvert).
 using System;
 using Livet.Messaging;
 

@@ -1,4 +1,4 @@
-// Stand-in for the Livet library, written from its callers (003_TwDsUi, 006_RecordImageConvert).
+// Stand-in for the Livet library, written from its callers (TwDsUi, RecordImageConvert).
 // A view listens to the messenger of the view model in its DataContext:
 //   xmlns:l="clr-namespace:Livet.Behaviors.Messaging;assembly=Livet"
 //   <l:MessageListener.Actions>
