@@ -40,10 +40,10 @@ namespace Drarivan.Installer
             {
                 // Any nonzero value shows the opt-out box. If the variable is absent, the box
                 // keeps its XAML state and is shown.
-                bool?  displayAnalyticsOptOut = Manager.Bootstrapper.Engine.NumericVariables["DisplayAnalyticsOptOut"] != 0;
-                this.SendAnalytics.IsEnabled = displayAnalyticsOptOut.Value;
+                bool displayAnalyticsOptOut = Manager.Bootstrapper.Engine.NumericVariables["DisplayAnalyticsOptOut"] != 0;
+                this.SendAnalytics.IsEnabled = displayAnalyticsOptOut;
                 // Hidden rather than Collapsed so the layout does not shift.
-                this.SendAnalytics.Visibility = displayAnalyticsOptOut.Value ? Visibility.Visible : Visibility.Hidden;
+                this.SendAnalytics.Visibility = displayAnalyticsOptOut ? Visibility.Visible : Visibility.Hidden;
             }
         }
 
