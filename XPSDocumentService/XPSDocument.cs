@@ -152,11 +152,10 @@ namespace XPSDocumentService
                         if (currPageNumber >= userRequest.startPage && currPageNumber <= userRequest.endPage)
                         {
                             DocumentPage page = docRef.GetDocument(true).DocumentPaginator.GetPage(k);
-                            Size m = page.Size;
                             // The page size is in device-independent units of 1/96 inch, so
                             // rendering at 96 DPI maps one unit to one pixel; an 816 by 1056 page
                             // gives an 816 by 1056 bitmap. Fractions are truncated.
-                            RenderTargetBitmap bitmap = new RenderTargetBitmap((int)m.Width, (int)page.Size.Height, 96, 96, PixelFormats.Pbgra32);
+                            RenderTargetBitmap bitmap = new RenderTargetBitmap((int)page.Size.Width, (int)page.Size.Height, 96, 96, PixelFormats.Pbgra32);
                             bitmap.Render(page.Visual);
                             imageWriter.AddPage(BitmapFrame.Create(bitmap));
                         }
