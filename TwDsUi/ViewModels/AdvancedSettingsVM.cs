@@ -16,13 +16,13 @@ namespace TwDsUi.ViewModels
     public class AdvancedSettingsVM : Livet.ViewModel
     {
         public AdvancedSettingsModel model { get; set; }
-        public IntPtr HANDOL
+        public IntPtr HANDLE
         {
             set
             {
                 // This value is forwarded to the colour dropout page. It can only be set after
                 // Initialize has created that page, because COLORDROP is null before then.
-                COLORDROP.handol = value;
+                COLORDROP.handle = value;
             }
         }
         TreeViewItem items;

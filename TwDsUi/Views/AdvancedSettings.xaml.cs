@@ -18,7 +18,7 @@ namespace TwDsUi.Views
             DataContext = vm;
             // The window handle exists from SourceInitialized on; the colour dropout page's colour
             // dialog is owned by it.
-            SourceInitialized += (sender, e) => vm.HANDOL = new WindowInteropHelper(this).Handle;
+            SourceInitialized += (sender, e) => vm.HANDLE = new WindowInteropHelper(this).Handle;
         }
 
         private void Tree_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)

@@ -14,9 +14,9 @@ namespace TwDsUi.ViewModels.AdvControlsVM
         public AdvancedSettingsModel model { get; set; }
 
         /// <summary>
-        /// Handle of the window that owns the colour dialog (set through AdvancedSettingsVM.HANDOL).
+        /// Handle of the window that owns the colour dialog (set through AdvancedSettingsVM.HANDLE).
         /// </summary>
-        public IntPtr handol { get; set; }
+        public IntPtr handle { get; set; }
 
         public ColorDropVM(AdvancedSettingsModel model)
         {
@@ -48,7 +48,7 @@ namespace TwDsUi.ViewModels.AdvControlsVM
                     Marshal.WriteInt32(customColors, i * sizeof(int), 0xFFFFFF);
                 CHOOSECOLOR cc = new CHOOSECOLOR();
                 cc.lStructSize = Marshal.SizeOf(typeof(CHOOSECOLOR));
-                cc.hwndOwner = handol;
+                cc.hwndOwner = handle;
                 // COLORREF is 0x00BBGGRR.
                 cc.rgbResult = (model.CustomRed & 0xFF) | ((model.CustomGreen & 0xFF) << 8) | ((model.CustomBlue & 0xFF) << 16);
                 cc.lpCustColors = customColors;
