@@ -25,15 +25,15 @@ namespace TwDsUi.ViewModels
                 COLORDROP.handle = value;
             }
         }
-        TreeViewItem items;
+        TreeViewItem item;
         /// <summary>
         /// The tree item is kept so that Initialize can open the page for it. When it is null,
         /// Initialize falls back to the default document correction page.
         /// </summary>
-        public AdvancedSettingsVM(AdvancedSettingsModel model, TreeViewItem items)
+        public AdvancedSettingsVM(AdvancedSettingsModel model, TreeViewItem item)
         {
             this.model = model;
-            this.items = items;
+            this.item = item;
         }
         /// <summary>
         /// Initialize must be called before the screen is used. Until then every page property and
@@ -60,12 +60,12 @@ namespace TwDsUi.ViewModels
         /// This maps a tree item's Name to its page. Items named with a trailing 2 are a second
         /// copy of the same category in the tree, and they open the same page.
         /// </summary>
-        private void changeTree(TreeViewItem items)
+        private void changeTree(TreeViewItem item)
         {
             // The selection is logged before dispatch. A null item would throw here, before the
             // switch runs.
-            TwUiLog.Logger.Write("Select:" + items.Name);
-            switch (items.Name)
+            TwUiLog.Logger.Write("Select:" + item.Name);
+            switch (item.Name)
             {
                 // The category headers do not map to a page of their own. Instead they open the
                 // first page that the device supports in that category.
@@ -1330,11 +1330,11 @@ namespace TwDsUi.ViewModels
             // A tree item handed in by the constructor selects the first page through the same
             // switch that the tree uses. Without one, the page comes from the document correction
             // rule.
-            if (items != null)
+            if (item != null)
             {
                 // This must run after every page is created above. The switch only assigns the
                 // existing page properties, so calling it earlier would set CURRENTPAGE to null.
-                changeTree(items);
+                changeTree(item);
             }
             else
             {
