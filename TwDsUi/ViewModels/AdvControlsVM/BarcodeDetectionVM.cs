@@ -56,24 +56,24 @@ namespace TwDsUi.ViewModels.AdvControlsVM
                 // length (whole inches, taken to hundredths of a millimetre), so long documents can
                 // still be covered.
                 this._maxHeightMm = Math.Max( 
-                    (double)Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.y,
+                    Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.y,
                     Views.MainWindow.s_DlgParam.deviceCap.longPaperMaxLengthInch * 2540.0) / 100;
             }
             else  // INCH
             {
                 // Example: 8500 becomes 8500 × 25.4 / 1000 = 215.9 mm.
-                this._maxWidthMm = (double)Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.x * 25.4 / 1000;
+                this._maxWidthMm = Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.x * 25.4 / 1000;
                 // Both operands in thousandths of a millimetre.
                 this._maxHeightMm = Math.Max(
-                    (double)Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.y * 25.4,
+                    Views.MainWindow.s_DlgParam.deviceCap.maxPaperSizes.size.y * 25.4,
                     Views.MainWindow.s_DlgParam.deviceCap.longPaperMaxLengthInch * 25400.0) / 1000;
             }
             // The model stores the area as whole internal units (hundredths of a mm or thousandths
             // of an inch). These fields hold the displayed value in the model's current unit.
-            this._DetectedAreaX = (double)model.param.enhanced.detectBarcode.area.offsetX / this._internalUnit;
-            this._DetectedAreaY = (double)model.param.enhanced.detectBarcode.area.offsetY / this._internalUnit;
-            this._DetectedAreaWidth = (double)model.param.enhanced.detectBarcode.area.width / this._internalUnit;
-            this._DetectedAreaHeight = (double)model.param.enhanced.detectBarcode.area.height / this._internalUnit;
+            this._DetectedAreaX = model.param.enhanced.detectBarcode.area.offsetX / this._internalUnit;
+            this._DetectedAreaY = model.param.enhanced.detectBarcode.area.offsetY / this._internalUnit;
+            this._DetectedAreaWidth = model.param.enhanced.detectBarcode.area.width / this._internalUnit;
+            this._DetectedAreaHeight = model.param.enhanced.detectBarcode.area.height / this._internalUnit;
         }
         #endregion
 
