@@ -509,7 +509,7 @@ namespace TwDsUi.ViewModels.AdvControlsVM
         /// </summary>
         private double _internalUnit
         {
-            get { return this.IsMetric ? 100 : 1000; }
+            get { return this.IsMetric ? (int)TwDsUiSample.TwUiIfDefines.INTERNALUNIT.MM_UNIT : (int)TwDsUiSample.TwUiIfDefines.INTERNALUNIT.INCH_UNIT; }
         }
 
         public Views.AdvControls.SpinControl.DecimalType AreaDecimal
