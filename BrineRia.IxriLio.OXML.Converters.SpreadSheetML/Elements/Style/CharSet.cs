@@ -49,7 +49,7 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
                 if (_Value != CharSetValues.Invalid || !_Value.HasValue)
                 {
                     // The two hexadecimal digits returned are written in decimal, as the schema wants.
-                    CharsetNum = Convert.ToInt32(GetOctalValue(), 16).ToString();
+                    CharsetNum = Convert.ToInt32(GetHexValue(), 16).ToString();
                     Utilities.XmlUtility.AddAttributeToNode(cs_node, "val", CharsetNum);
                 }
             }
@@ -59,7 +59,7 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
         /// Пересчитывает значение набора символов из десятичного в 16-ричное
         /// </summary>
         /// <returns>Значение, соотвествуюшее конкретному набору символов</returns>
-        private String GetOctalValue()
+        private String GetHexValue()
         {
             // Any enum value without a case below, including Invalid, leaves the result empty,
             // which the decimal conversion in Generate does not accept.
