@@ -91,11 +91,11 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Utilities
             return (CmToEMU(TwipsToCm(twipsValue)));
         }
 
-        public static long EMUToTwips(long twipsValue)
+        public static long EMUToTwips(long EMUValue)
         {
             // Truncates toward zero, so a round trip can lose a twip. For example, 300 twips gives
             // 190476 EMU, which comes back as 299 twips.
-            return (long)CmToTwips(EMUToCm(twipsValue));
+            return (long)CmToTwips(EMUToCm(EMUValue));
         }
 
         /// <summary>
