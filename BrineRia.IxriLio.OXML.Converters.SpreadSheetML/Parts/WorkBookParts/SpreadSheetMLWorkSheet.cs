@@ -19,7 +19,7 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.WorkBookParts
         #region Fields (16) 
 
         private Collection<SpreadSheetMLWorkSheetPart> _SheetParts = new Collection<SpreadSheetMLWorkSheetPart>();
-        private int _TablesCount;
+        private int _RelIdCount;
         private string _Name;
         private SheetProperties _Properties;
         private SpreadSheetMLDrawing _DrawingPart;
@@ -52,8 +52,8 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Parts.WorkBookParts
         /// </summary>
         public string GenerateWorkSheetRelID()
         {
-            _TablesCount++;
-            return "rId" + _TablesCount;
+            _RelIdCount++;
+            return "rId" + _RelIdCount;
         }
 
         #region Constructors (1) 
