@@ -62,14 +62,14 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
         /// <returns>XmlNode.</returns>
         public override XmlNode Generate(XmlNode parent)
         {
-            XmlNode _rStyle = null;
+            XmlNode node = null;
             // Without a size, no element is written and null is returned.
             if (_Value.HasValue)
             {
-                _rStyle = base.Generate(parent);
-                XmlUtility.AddAttributeToNode(_rStyle, "val", PackageUtility.EnsureInvariantCulture(Value));
+                node = base.Generate(parent);
+                XmlUtility.AddAttributeToNode(node, "val", PackageUtility.EnsureInvariantCulture(Value));
             }
-            return _rStyle;
+            return node;
         }
 
         /// <summary>

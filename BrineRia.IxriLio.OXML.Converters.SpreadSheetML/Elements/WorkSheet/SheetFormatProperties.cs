@@ -86,34 +86,34 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.WorkSheet
         /// <returns>XmlNode.</returns>
         public override XmlNode Generate(XmlNode parent)
         {
-            XmlNode _rPr = null;
+            XmlNode node = null;
             // When nothing is set, no element is written and null is returned, so callers must
             // accept a null result.
             if (_BaseColumnWidth.HasValue || _DefaultRowHeight.HasValue || _DefaultColumnWidth.HasValue || _CustomHeight.HasValue)
             {
-                _rPr = base.Generate(parent);
+                node = base.Generate(parent);
                 if (_BaseColumnWidth.HasValue)
                 {
-                    XmlUtility.AddAttributeToNode(_rPr, "baseColWidth", _BaseColumnWidth.ToString());
+                    XmlUtility.AddAttributeToNode(node, "baseColWidth", _BaseColumnWidth.ToString());
                 }
                 if (_DefaultRowHeight.HasValue)
                 {
                     // Doubles go through PackageUtility.EnsureInvariantCulture, so the text does
                     // not follow the current culture.
-                    XmlUtility.AddAttributeToNode(_rPr, "defaultRowHeight", PackageUtility.EnsureInvariantCulture(_DefaultRowHeight));
+                    XmlUtility.AddAttributeToNode(node, "defaultRowHeight", PackageUtility.EnsureInvariantCulture(_DefaultRowHeight));
                 }
                 if (_DefaultColumnWidth.HasValue)
                 {
-                    XmlUtility.AddAttributeToNode(_rPr, "defaultColWidth", PackageUtility.EnsureInvariantCulture(_DefaultColumnWidth));
+                    XmlUtility.AddAttributeToNode(node, "defaultColWidth", PackageUtility.EnsureInvariantCulture(_DefaultColumnWidth));
                 }
                 if (_CustomHeight.HasValue)
                 {
                     // bool.ToString gives "True" or "False"; lowercasing produces the "true" or
                     // "false" form that XML booleans use.
-                    XmlUtility.AddAttributeToNode(_rPr, "customHeight", _CustomHeight.ToString().ToLower());
+                    XmlUtility.AddAttributeToNode(node, "customHeight", _CustomHeight.ToString().ToLower());
                 }
             }
-            return _rPr;
+            return node;
         }
 
         #endregion Methods

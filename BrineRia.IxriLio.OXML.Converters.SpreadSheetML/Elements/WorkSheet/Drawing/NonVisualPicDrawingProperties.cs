@@ -55,19 +55,19 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.WorkSheet.Draw
         /// <returns>XmlNode.</returns>
         public override XmlNode Generate(XmlNode parent)
         {
-            XmlNode _dPr = null;
+            XmlNode node = null;
 
             // The element is always written, whatever the property holds.
-            _dPr = base.Generate(parent);
+            node = base.Generate(parent);
 
             if (_PreferRelativeResize.HasValue && _PreferRelativeResize.HasValue)
             {
                 // Lowercased so the attribute reads "true" or "false" instead of "True" or
                 // "False".
-                XmlUtility.AddAttributeToNode(_dPr, "preferRelativeResize", _PreferRelativeResize.ToString().ToLower());
+                XmlUtility.AddAttributeToNode(node, "preferRelativeResize", _PreferRelativeResize.ToString().ToLower());
             }
 
-            return _dPr;
+            return node;
 
         }
         #endregion Methods
