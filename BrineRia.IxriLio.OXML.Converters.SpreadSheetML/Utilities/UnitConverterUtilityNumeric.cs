@@ -11,11 +11,9 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Utilities
         /// <returns>HEX color. (FFFFFFFF)</returns>
         public static string ConvertColorRGBToHex(int oleColor)
         {
-            System.Drawing.Color sysColor;
-            sysColor = ColorTranslator.FromOle(oleColor);
             // Alpha is always written as FF, followed by the low 24 bits as six uppercase hex
             // digits.
-            return "FF" + (sysColor.ToArgb() & 0x00FFFFFF).ToString("X6");
+            return "FF" + (ColorTranslator.FromOle(oleColor).ToArgb() & 0x00FFFFFF).ToString("X6");
         }
 
         /// <summary>
@@ -24,11 +22,9 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Utilities
         /// <returns>HEX color. (FFFFFFFF)</returns>
         public static string ConvertColorRGBToHex(int R, int G, int B)
         {
-            System.Drawing.Color sysColor;
             // FromArgb throws ArgumentException if any component is outside 0 to 255. For example,
             // (0, 128, 255) gives FF0080FF.
-            sysColor = System.Drawing.Color.FromArgb(R, G, B);
-            return "FF" + (sysColor.ToArgb() & 0x00FFFFFF).ToString("X6");
+            return "FF" + (System.Drawing.Color.FromArgb(R, G, B).ToArgb() & 0x00FFFFFF).ToString("X6");
         }
 
         /// <summary>

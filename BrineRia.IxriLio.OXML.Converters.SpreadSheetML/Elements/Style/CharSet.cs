@@ -43,14 +43,12 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
             XmlNode cs_node = base.Generate(parent);
             if (_Value.HasValue)
             {
-                String CharsetNum;
                 // Only a real character set gets a val attribute. With Invalid, the bare element
                 // stays in the output.
                 if (_Value != CharSetValues.Invalid || !_Value.HasValue)
                 {
                     // The two hexadecimal digits returned are written in decimal, as the schema wants.
-                    CharsetNum = Convert.ToInt32(GetHexValue(), 16).ToString();
-                    Utilities.XmlUtility.AddAttributeToNode(cs_node, "val", CharsetNum);
+                    Utilities.XmlUtility.AddAttributeToNode(cs_node, "val", Convert.ToInt32(GetHexValue(), 16).ToString());
                 }
             }
             return cs_node;

@@ -155,12 +155,9 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
             parent.AppendChild(nodeToReturn);
             if (_IntValue != null)
             {
-                string sColor;
                 // The int is read as an OLE color, which stores red in the low byte. For example,
                 // 0x0000FF gives FFFF0000.
-                sColor = UnitConverterUtilityNumeric.ConvertColorRGBToHex((int)_IntValue);
-
-                XmlUtility.AddAttributeToNode(nodeToReturn, "rgb", sColor);
+                XmlUtility.AddAttributeToNode(nodeToReturn, "rgb", UnitConverterUtilityNumeric.ConvertColorRGBToHex((int)_IntValue));
             }
             else if (_StringValue != null)
             {
@@ -169,10 +166,7 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
             }
             else if (_R != null && _G != null && _B != null)
             {
-                string sColor;
-                sColor = UnitConverterUtilityNumeric.ConvertColorRGBToHex((int)_R, (int)_G, (int)_B);
-
-                XmlUtility.AddAttributeToNode(nodeToReturn, "rgb", sColor);
+                XmlUtility.AddAttributeToNode(nodeToReturn, "rgb", UnitConverterUtilityNumeric.ConvertColorRGBToHex((int)_R, (int)_G, (int)_B));
             }
 
             return nodeToReturn;
