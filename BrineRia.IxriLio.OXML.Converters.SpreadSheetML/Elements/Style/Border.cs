@@ -138,12 +138,12 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
             // A side matches when both borders have it null or both compare equal; a side that is
             // null on only one border makes them differ. The four results are combined by
             // PackageUtility.GetListAND. A null other throws.
-            List<bool> b = new List<bool>();
-            b.Add((_BorderLeft == null || other._BorderLeft == null) ? _BorderLeft == null && other._BorderLeft == null : _BorderLeft.Equals(other._BorderLeft));
-            b.Add((_BorderRight == null || other._BorderRight == null) ? _BorderRight == null && other._BorderRight == null : _BorderRight.Equals(other._BorderRight));
-            b.Add((_BorderTop == null || other._BorderTop == null) ? _BorderTop == null && other._BorderTop == null : _BorderTop.Equals(other._BorderTop));
-            b.Add((_BorderBottom == null || other._BorderBottom == null) ? _BorderBottom == null && other._BorderBottom == null : _BorderBottom.Equals(other._BorderBottom));
-            return PackageUtility.GetListAND(b);
+            List<bool> conditions = new List<bool>();
+            conditions.Add((_BorderLeft == null || other._BorderLeft == null) ? _BorderLeft == null && other._BorderLeft == null : _BorderLeft.Equals(other._BorderLeft));
+            conditions.Add((_BorderRight == null || other._BorderRight == null) ? _BorderRight == null && other._BorderRight == null : _BorderRight.Equals(other._BorderRight));
+            conditions.Add((_BorderTop == null || other._BorderTop == null) ? _BorderTop == null && other._BorderTop == null : _BorderTop.Equals(other._BorderTop));
+            conditions.Add((_BorderBottom == null || other._BorderBottom == null) ? _BorderBottom == null && other._BorderBottom == null : _BorderBottom.Equals(other._BorderBottom));
+            return PackageUtility.GetListAND(conditions);
         }
 
         #endregion Methods 

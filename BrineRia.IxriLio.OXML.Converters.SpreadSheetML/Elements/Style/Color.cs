@@ -196,14 +196,14 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Elements.Style
         /// </summary>
         public bool Equals(Color other)
         {
-            List<bool> lBool = new List<bool>();
-            lBool.Add((_IntValue != null && other._IntValue != null) ? _IntValue.Equals(other._IntValue) : ((_IntValue == null && other._IntValue == null) ? true : false));
-            lBool.Add((_StringValue != null && other._StringValue != null) ? _StringValue.Equals(other._StringValue) : ((_StringValue == null && other._StringValue == null) ? true : false));
-            lBool.Add((_R != null && other._R != null) ? _R.Equals(other._R) : ((_R == null && other._R == null) ? true : false));
-            lBool.Add((_G != null && other._G != null) ? _G.Equals(other._G) : ((_G == null && other._G == null) ? true : false));
-            lBool.Add((_B != null && other._B != null) ? _B.Equals(other._B) : ((_B == null && other._B == null) ? true : false));
-            lBool.Add((_ReferencedColorIndex != null && other._ReferencedColorIndex != null) ? _ReferencedColorIndex.Equals(other._ReferencedColorIndex) : ((_ReferencedColorIndex == null && other._ReferencedColorIndex == null) ? true : false));
-            return PackageUtility.GetListAND(lBool);
+            List<bool> conditions = new List<bool>();
+            conditions.Add((_IntValue != null && other._IntValue != null) ? _IntValue.Equals(other._IntValue) : ((_IntValue == null && other._IntValue == null) ? true : false));
+            conditions.Add((_StringValue != null && other._StringValue != null) ? _StringValue.Equals(other._StringValue) : ((_StringValue == null && other._StringValue == null) ? true : false));
+            conditions.Add((_R != null && other._R != null) ? _R.Equals(other._R) : ((_R == null && other._R == null) ? true : false));
+            conditions.Add((_G != null && other._G != null) ? _G.Equals(other._G) : ((_G == null && other._G == null) ? true : false));
+            conditions.Add((_B != null && other._B != null) ? _B.Equals(other._B) : ((_B == null && other._B == null) ? true : false));
+            conditions.Add((_ReferencedColorIndex != null && other._ReferencedColorIndex != null) ? _ReferencedColorIndex.Equals(other._ReferencedColorIndex) : ((_ReferencedColorIndex == null && other._ReferencedColorIndex == null) ? true : false));
+            return PackageUtility.GetListAND(conditions);
         }
 
         #endregion
