@@ -11,11 +11,9 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Utilities
         /// <returns>HEX color. (FFFFFFFF)</returns>
         public static string ConvertColorRGBToHex(int oleColor)
         {
-            System.Drawing.Color sysColor;
-            sysColor = ColorTranslator.FromOle(oleColor);
             // Alpha is always written as FF, followed by the low 24 bits as six uppercase hex
             // digits.
-            return "FF" + (sysColor.ToArgb() & 0x00FFFFFF).ToString("X6");
+            return "FF" + (ColorTranslator.FromOle(oleColor).ToArgb() & 0x00FFFFFF).ToString("X6");
         }
 
         /// <summary>
@@ -24,11 +22,9 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Utilities
         /// <returns>HEX color. (FFFFFFFF)</returns>
         public static string ConvertColorRGBToHex(int R, int G, int B)
         {
-            System.Drawing.Color sysColor;
             // FromArgb throws ArgumentException if any component is outside 0 to 255. For example,
             // (0, 128, 255) gives FF0080FF.
-            sysColor = System.Drawing.Color.FromArgb(R, G, B);
-            return "FF" + (sysColor.ToArgb() & 0x00FFFFFF).ToString("X6");
+            return "FF" + (System.Drawing.Color.FromArgb(R, G, B).ToArgb() & 0x00FFFFFF).ToString("X6");
         }
 
         /// <summary>
@@ -91,11 +87,11 @@ namespace BrineRia.IxriLio.OXML.Converters.SpreadSheetML.Utilities
             return (CmToEMU(TwipsToCm(twipsValue)));
         }
 
-        public static long EMUToTwips(long twipsValue)
+        public static long EMUToTwips(long EMUValue)
         {
             // Truncates toward zero, so a round trip can lose a twip. For example, 300 twips gives
             // 190476 EMU, which comes back as 299 twips.
-            return (long)CmToTwips(EMUToCm(twipsValue));
+            return (long)CmToTwips(EMUToCm(EMUValue));
         }
 
         /// <summary>
