@@ -39,7 +39,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
 
             // Invariant culture keeps the number in the part name as plain digits whatever the
             // thread culture is.
-            this.protectedUri = new Uri("/word/footer" + WordProcessingMLFooter.footerCount.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture) + ".xml", System.UriKind.Relative);
+            this.protectedUri = new Uri("/word/footer" + WordProcessingMLFooter.footerCount.ToString(System.Globalization.CultureInfo.InvariantCulture) + ".xml", System.UriKind.Relative);
             this.protectedContentType = Constants.ContentTypes.FooterContentType;
             this.protectedRelationType = Constants.Namespaces.FooterRelationshipNamespace;
 
