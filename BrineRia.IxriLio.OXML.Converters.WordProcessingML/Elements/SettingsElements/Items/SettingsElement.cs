@@ -6,18 +6,18 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.SettingsEle
 {
     public abstract class SettingsElement : IElement
     {
-        private string _tageName;
+        private string _tagName;
         public string TagName
         {
             get
             {
-                return _tageName;
+                return _tagName;
             }
         }
 
         protected SettingsElement(string tagName)
         {
-            this._tageName = tagName;
+            this._tagName = tagName;
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.SettingsEle
             // appended last, so elements appear in the order they are generated.
             if (parent != null)
             {
-                Node = XmlUtility.CreateNode(parent, _tageName);
+                Node = XmlUtility.CreateNode(parent, _tagName);
                 parent.AppendChild(Node);
             }
 
