@@ -109,9 +109,9 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
         {
             // The r:id has to equal the relationship id used in CreatePartRelationship for the
             // link to find its target.
-            XmlNode xnParagraph = XmlUtility.AddChildToNode(parent, "w:hyperlink");
-            XmlUtility.AddAttributeToNode(xnParagraph, "r:id", this.protectedRelationId);
-            return xnParagraph;
+            XmlNode xnHyperlink = XmlUtility.AddChildToNode(parent, "w:hyperlink");
+            XmlUtility.AddAttributeToNode(xnHyperlink, "r:id", this.protectedRelationId);
+            return xnHyperlink;
         }
         public override void DisposePartElements()
         {
