@@ -43,10 +43,10 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
             this.protectedContentType = Constants.ContentTypes.FooterContentType;
             this.protectedRelationType = Constants.Namespaces.FooterRelationshipNamespace;
 
-            WordProcessingMLDocument wordProcessingML = WordProcessingMLDocument.GetInstance();
+            WordProcessingMLDocument document = WordProcessingMLDocument.GetInstance();
             // Constructing a footer also makes it the document's current footer, so creating one
             // has a side effect on the shared document.
-            wordProcessingML.CurrentFooter = this;
+            document.CurrentFooter = this;
         }
 
         #endregion // Default contructors
