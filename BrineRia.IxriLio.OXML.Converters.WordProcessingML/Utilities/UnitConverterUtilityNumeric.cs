@@ -93,7 +93,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Utilities
 
         public static double EMUToCM(long EMUValue)
         {
-            return (double)(EMUValue) / (double)360000;
+            return (double)EMUValue / 360000;
         }
 
         public static long EMUToTwips(long EMUValue)
@@ -105,7 +105,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Utilities
         public static double EMUToPoints(long EMUValue)
         {
             // 12700 EMU per point.
-            return (double)EMUValue / (double)12700;
+            return (double)EMUValue / 12700;
         }
 
 
