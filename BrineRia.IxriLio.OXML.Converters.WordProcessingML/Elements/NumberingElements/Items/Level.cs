@@ -172,7 +172,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.NumberingEl
         //This method is used to create deep copy of this object
         public Object Clone()
         {
-            // DeepCloner copies the whole object graph, as the serialize/deserialize round trip did.
+            // DeepCloner copies the whole object graph.
             return this.DeepClone();
         }
         #endregion
