@@ -51,7 +51,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Utilities
         /// This is appended to the folder from RmGetProcessTemp. It begins and ends with the
         /// platform's folder separator, so that path must come without a trailing one.
         /// </summary>
-        internal static string TempLocation0 = Path.DirectorySeparatorChar + "ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString() + Path.DirectorySeparatorChar;
+        internal static string TempLocationSubfolder = Path.DirectorySeparatorChar + "ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString() + Path.DirectorySeparatorChar;
         /// <summary>
         /// Byte length above which createTempImage re-encodes the image as JPEG.
         /// </summary>
@@ -247,7 +247,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Utilities
                 // The native result code is not checked. Only an exception, such as a missing DLL,
                 // selects the fallback folder.
                 RmGetProcessTemp(out tempFolder);
-                tempFolder += TempLocation0;
+                tempFolder += TempLocationSubfolder;
             }
             catch (Exception)
             {
