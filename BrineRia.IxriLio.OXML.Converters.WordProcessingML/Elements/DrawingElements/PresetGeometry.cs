@@ -44,14 +44,14 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.DrawingElem
         /// </returns>
         public override XmlNode Generate(XmlNode parent)
         {
-            XmlNode sectPrNode = base.Generate(parent);
+            XmlNode prstGeomNode = base.Generate(parent);
             // The preset is always "rect"; only the adjust values can vary between instances.
-            XmlUtility.AddAttributeToNode(sectPrNode, "prst", "rect");
+            XmlUtility.AddAttributeToNode(prstGeomNode, "prst", "rect");
             if(_ShapeAdjustValues != null)
             {
-                _ShapeAdjustValues.Generate(sectPrNode);
+                _ShapeAdjustValues.Generate(prstGeomNode);
             }
-            return sectPrNode;
+            return prstGeomNode;
         }
     }
 }
