@@ -32,7 +32,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.NumberingEl
 		public BulletType(BulletsTypes type)
 			: this()
 		{
-			this._Value = new Nullable<BulletsTypes>(type);
+			this._Value = type;
 		}
 
 		#endregion
@@ -49,7 +49,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.NumberingEl
 			get { return this._Value.Value; }
 			set
 			{
-				this._Value = new Nullable<BulletsTypes>(value);
+				this._Value = value;
 			}
 		}
 

@@ -32,7 +32,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElemen
 		public Bold(Boolean val)
 			: base("w:b")
 		{
-			this._Value = new Nullable<Boolean>(val);
+			this._Value = val;
 		}
 
 		#endregion
@@ -49,7 +49,7 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElemen
 			get { return this._Value.Value; }
 			set
 			{
-				this._Value = new Nullable<Boolean>(value);
+				this._Value = value;
 			}
 		}
 
