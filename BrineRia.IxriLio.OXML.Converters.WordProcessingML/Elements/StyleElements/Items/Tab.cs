@@ -70,18 +70,18 @@ namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Elements.StyleElemen
             XmlNode tab = base.Generate(parent);
             if (_value.HasValue)
             {
-                string _valueConverted = "";
+                string valueConverted = "";
                 // The num member is written as decimal. Every other member is written by its name,
                 // so enum names must equal the schema values.
                 if (_value.Equals(TabJustifyType.num))
                 {
-                    _valueConverted = "decimal";
+                    valueConverted = "decimal";
                 }
                 else
                 {
-                    _valueConverted = Enum.GetName(typeof(TabJustifyType), _value);
+                    valueConverted = Enum.GetName(typeof(TabJustifyType), _value);
                 }
-                XmlUtility.AddAttributeToNode(tab, "w:val", _valueConverted);
+                XmlUtility.AddAttributeToNode(tab, "w:val", valueConverted);
             }
 
             if (_leader.HasValue)
