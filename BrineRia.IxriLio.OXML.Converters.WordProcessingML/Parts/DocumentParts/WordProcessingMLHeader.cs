@@ -9,7 +9,7 @@ using BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.PackageParts;
 namespace BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts
 {
     /// <summary>
-    /// See <see cref="BrineRia.IxriLio.OXML.Converters.WordProcessingML.Utilities.WordProcessingMLDocumentPart"/>
+    /// See <see cref="BrineRia.IxriLio.OXML.Converters.WordProcessingML.Parts.DocumentParts.WordProcessingMLDocumentPart"/>
     /// </summary>
     public class WordProcessingMLHeader : WordProcessingMLDocumentPart
     {
