@@ -87,7 +87,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML
                 //reorder the parts for package by de-serializing the shapes
                 PackageUtility.ReOrderParts(parts);
 
-                // Phase one builds the XML of the presentation, then of every part in list order,
+                // First the XML of the presentation is built, then of every part in list order,
                 // then of the document properties; nothing is added to the package yet.
                 PresentationMLPresentation.GetInstance().Generate();
                 
@@ -99,7 +99,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML
                 PresentationMLDocProps.GetInstance().Generate();
 
 
-                // Phase two calls DisposePartElements on each part after all XML is built; for the
+                // Once all XML is built, DisposePartElements is called on each part; for the
                 // presentation this clears themes, sizes and text style but keeps the slides.
                 PresentationMLPresentation.GetInstance().DisposePartElements();
                 foreach (PresentationMLPresentationPart p in parts)
@@ -115,7 +115,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML
                 Current.PhysicalPackage.CreatePart(packageUri, "application/xml");
                 Current.PhysicalPackage.DeletePart(packageUri);
 
-                // Phase three adds the parts to the package, starting with the presentation.
+                // Then the parts are added to the package, starting with the presentation.
                 PresentationMLPresentation.GetInstance().CreatePart();
 
                 foreach (PresentationMLPresentationPart p in parts)
