@@ -119,11 +119,10 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
 					System.IO.File.Delete(tempImage);
 				}
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				// Any exception is rethrown, so CreatePart creates no relationship to a part
 				// whose bytes were not written.
-				string message = ex.Message.ToLower();
 				throw;
 			}
 		}
