@@ -30,9 +30,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
         /// </summary>
         public static int RmGetProcessTemp(out string fileName)
         {
-            StringBuilder suffix = new StringBuilder(1024);
-            int res = _RmGetProcessTemp(suffix, suffix.Capacity);
-            fileName = suffix.ToString();
+            StringBuilder buffer = new StringBuilder(1024);
+            int res = _RmGetProcessTemp(buffer, buffer.Capacity);
+            fileName = buffer.ToString();
             return res;
         }
 

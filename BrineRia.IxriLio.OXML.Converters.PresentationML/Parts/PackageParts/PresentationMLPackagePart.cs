@@ -28,9 +28,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PackageParts
             Uri packageRoot = new Uri("c:/");
             // Anchoring both URIs at c:/ turns the part's absolute path into a root-relative one;
             // for example, /ppt/presentation.xml becomes ppt/presentation.xml.
-            Uri complte = new Uri("c:" + this.uri);
+            Uri completeUri = new Uri("c:" + this.uri);
 
-            Uri targetSpecific = packageRoot.MakeRelativeUri(complte);
+            Uri targetSpecific = packageRoot.MakeRelativeUri(completeUri);
 
             PresentationMLPackage.Current.PhysicalPackage.CreateRelationship(targetSpecific, TargetMode.Internal, _RelationType, _RelationId);
         }

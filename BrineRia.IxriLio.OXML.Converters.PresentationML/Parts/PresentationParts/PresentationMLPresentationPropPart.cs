@@ -26,9 +26,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.PresentationPart
             // Both part URIs get a "c:" prefix so they become absolute URIs, which MakeRelativeUri
             // needs. The fake root drops out of the relative result.
             Uri PresentationUri = new Uri("c:" + PresentationMLPresentation.GetInstance().uri);
-            Uri handoutUri = new Uri("c:" + uri);
+            Uri partUri = new Uri("c:" + uri);
 
-            Uri relativeUri = PresentationUri.MakeRelativeUri(handoutUri);
+            Uri relativeUri = PresentationUri.MakeRelativeUri(partUri);
             // _RelationType is inherited and is used exactly as it is set on this instance.
             PresentationMLPresentation.GetInstance().PhysicalPart.CreateRelationship(relativeUri,
                 System.IO.Packaging.TargetMode.Internal, _RelationType, _RelationId);
