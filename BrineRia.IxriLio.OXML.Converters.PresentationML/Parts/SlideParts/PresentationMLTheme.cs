@@ -115,25 +115,25 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Parts.SlideParts
 
             _ThemeElements.FormatScheme.EffectStyleList = new EffectStyleList();
 
-            EffectStyle _es = new EffectStyle() ;
-            _es.EffectList = new EffectList() ;
-            _ThemeElements.FormatScheme.EffectStyleList.AddEffectStyle( _es ) ;
+            EffectStyle effectStyle = new EffectStyle() ;
+            effectStyle.EffectList = new EffectList() ;
+            _ThemeElements.FormatScheme.EffectStyleList.AddEffectStyle( effectStyle ) ;
 
-            _es = new EffectStyle();
-            _es.EffectList = new EffectList();
-            _ThemeElements.FormatScheme.EffectStyleList.AddEffectStyle(_es);
+            effectStyle = new EffectStyle();
+            effectStyle.EffectList = new EffectList();
+            _ThemeElements.FormatScheme.EffectStyleList.AddEffectStyle(effectStyle);
 
-            _es = new EffectStyle();
-            _es.EffectList = new EffectList();
-            ThreeDSceneProperties _tdsp = new ThreeDSceneProperties();
-            _es.ThreeDScenceProperties = _tdsp;
+            effectStyle = new EffectStyle();
+            effectStyle.EffectList = new EffectList();
+            ThreeDSceneProperties sceneProperties = new ThreeDSceneProperties();
+            effectStyle.ThreeDScenceProperties = sceneProperties;
 
-            _tdsp.Camera = new Camera();
-            _tdsp.Camera.PresetCameraType = PresetCameraType.orthographicFront;
-            _tdsp.LightRig = new LightRig();
-            _tdsp.LightRig.RigDirection= RigDirectionType.t;
-            _tdsp.LightRig.RigPreset = RigPresetType.threePt;
-            _ThemeElements.FormatScheme.EffectStyleList.AddEffectStyle(_es);
+            sceneProperties.Camera = new Camera();
+            sceneProperties.Camera.PresetCameraType = PresetCameraType.orthographicFront;
+            sceneProperties.LightRig = new LightRig();
+            sceneProperties.LightRig.RigDirection= RigDirectionType.t;
+            sceneProperties.LightRig.RigPreset = RigPresetType.threePt;
+            _ThemeElements.FormatScheme.EffectStyleList.AddEffectStyle(effectStyle);
 
             _ThemeElements.FormatScheme.BackgroundFillStyleList = new BackgroundFillStyleList();
             _ThemeElements.FormatScheme.BackgroundFillStyleList.FillCollection.Add(new SolidFill());
