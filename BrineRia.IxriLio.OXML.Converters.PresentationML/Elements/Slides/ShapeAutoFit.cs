@@ -13,8 +13,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides
 
         public override XmlNode Generate(XmlNode parent)
         {
-            XmlNode tagNode = base.Generate(parent);
-            return tagNode;
+            return base.Generate(parent);
         }
     }
 }

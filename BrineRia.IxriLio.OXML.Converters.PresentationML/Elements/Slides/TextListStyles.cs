@@ -24,9 +24,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides
 		/// <returns>Generated node</returns>
 		public override XmlNode Generate(XmlNode parent)
 		{
-			var node = base.Generate(parent);
-
-			return node;
+			return base.Generate(parent);
 		}
 	}
 }
