@@ -32,9 +32,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Themes
 
         public override XmlNode Generate(XmlNode parent)
         {
-            XmlNode thisNode = null;
-
-            thisNode = base.Generate(parent);
+            XmlNode thisNode = base.Generate(parent);
             // The shadow is optional, so a null OuterShadow gives an a:effectLst with no children
             // instead of an error.
             if (_OuterShadow != null)

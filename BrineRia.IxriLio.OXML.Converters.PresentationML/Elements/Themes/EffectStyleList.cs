@@ -35,9 +35,8 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Themes
 
         public override XmlNode Generate(XmlNode parent)
         {
-            XmlNode tagNode = null;
             // The list element is always written, even when it has no styles.
-            tagNode = base.Generate(parent);
+            XmlNode tagNode = base.Generate(parent);
 
             foreach (EffectStyle effectStyle in _EffectStyles)
             {

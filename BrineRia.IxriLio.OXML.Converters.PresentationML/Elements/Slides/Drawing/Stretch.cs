@@ -29,8 +29,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides.Drawin
 
         public override XmlNode Generate(XmlNode parent)
         {
-            XmlNode tagNode = null;
-            tagNode = base.Generate(parent);
+            XmlNode tagNode = base.Generate(parent);
             // Without a fill rectangle the a:stretch element is written empty.
             if (_FillRectangle != null)
                 _FillRectangle.Generate(tagNode);
