@@ -83,11 +83,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Presentation
 		/// <returns>Generated nodex</returns>
 		public override XmlNode Generate(XmlNode parent)
 		{
-			XmlNode node = null;
-
 			// The container node is appended unconditionally, so an empty p:defaultTextStyle
 			// appears when ParagraphStyle is null.
-			node = base.Generate( parent );
+			XmlNode node = base.Generate( parent );
 			if ( _ParagraphStyle != null )
 			{
 				// a:defPPr comes first, then the levels one through nine, in that order.

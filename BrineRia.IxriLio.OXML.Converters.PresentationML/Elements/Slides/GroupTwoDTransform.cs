@@ -76,9 +76,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides
 
         public override XmlNode Generate(XmlNode parent)
         {
-            XmlNode node = null;
-
-            node = base.Generate(parent);
+            XmlNode node = base.Generate(parent);
             // Children are appended in the fixed order off, ext, chOff, chExt, the sequence the
             // group transform schema requires; reordering these blocks would reorder the XML.
             if (_Offset != null)

@@ -76,11 +76,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides
         /// <returns>Returns the xml node representing of this object.</returns>
         public override XmlNode Generate(XmlNode parent)
         {
-            XmlNode mainNode = null;
-
             // The base class creates the element under parent before any child is appended, so the
             // children land inside it.
-            mainNode = base.Generate(parent);
+            XmlNode mainNode = base.Generate(parent);
 
             // Each child is written only when set, in a fixed order: drawing properties, connector
             // drawing properties, then general non-visual properties. With all three null, the

@@ -45,9 +45,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides.Drawin
         /// <returns></returns>
         public override System.Xml.XmlNode Generate(System.Xml.XmlNode parent)
         {
-            System.Xml.XmlNode mainNode = null;
-
-            mainNode = base.Generate(parent);
+            System.Xml.XmlNode mainNode = base.Generate(parent);
 
             if (_PreferRelativeResize != null && _PreferRelativeResize.HasValue)
             {

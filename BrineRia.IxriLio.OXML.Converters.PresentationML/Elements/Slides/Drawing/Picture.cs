@@ -60,9 +60,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides.Drawin
 		/// <returns></returns>
 		public override XmlNode Generate(XmlNode parent)
 		{
-			XmlNode mainNode = null;
-
-			mainNode = base.Generate(parent);
+			XmlNode mainNode = base.Generate(parent);
 
 			if (_PictureFill != null ||_NonVisualPicProperties != null || _ShapeProperties != null)
 			{
