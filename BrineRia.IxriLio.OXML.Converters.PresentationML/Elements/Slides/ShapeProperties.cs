@@ -75,8 +75,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides
 			// neither set, the shape gets no fill element.
 			if (_NoFill)
 			{
-				var fill = new NoFill();
-				fill.Generate( node );
+				new NoFill().Generate( node );
 			}
 			else if (_BgColor != null)
 			{
