@@ -80,9 +80,9 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides.Tables
 					  PackageUtility.MinRowHeight.ToString() : _Height.Value.ToString());
 
 			// Generate each cell
-			foreach (Cell row in this._Cells)
+			foreach (Cell cell in this._Cells)
 			{
-				row.Generate( node );
+				cell.Generate( node );
 			}
 
 			return node;
