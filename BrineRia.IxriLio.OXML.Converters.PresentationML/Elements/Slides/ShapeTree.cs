@@ -70,11 +70,10 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides
             int k = 0;
             while (k < _Shapes.Count)
             {
-                bool placehold = false;
                 // The body is checked before the shape generates, so an empty body still counts as
                 // empty here even though TextBody will fill it in later. A shape with no body at
                 // all keeps its place among the rest.
-                placehold = _Shapes[k] is Shape  && (( Shape) _Shapes[k]).Body?.Paragraphs.Count == 0 ;
+                bool placehold = _Shapes[k] is Shape  && (( Shape) _Shapes[k]).Body?.Paragraphs.Count == 0 ;
                 placehold = placehold || _Shapes[k] is BrineRia.IxriLio.OXML.Converters.PresentationML.Elements.Slides.Drawing.Picture;
 
                 if (placehold)
