@@ -70,7 +70,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
         /// with the platform's folder separator. It is fixed for the process's lifetime in the same
         /// way.
         /// </summary>
-        internal static string TempLocation0 = Path.DirectorySeparatorChar + "ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString() + Path.DirectorySeparatorChar;
+        internal static string TempLocationSubfolder = Path.DirectorySeparatorChar + "ALVIVIO_Converter_" + DateTime.Now.Ticks.ToString() + Path.DirectorySeparatorChar;
 
         /// <summary>
         /// A byte-length threshold that createTempImage compares against the image data to choose
@@ -202,7 +202,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
                 try
                 {
                     PackageUtility.RmGetProcessTemp(out fileLocation);
-                    fileLocation = fileLocation + PackageUtility.TempLocation0;
+                    fileLocation = fileLocation + PackageUtility.TempLocationSubfolder;
                 }
                 catch (System.Exception)
                 {
@@ -241,7 +241,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
                 try
                 {
                     PackageUtility.RmGetProcessTemp(out fileLocation);
-                    fileLocation = fileLocation + PackageUtility.TempLocation0;
+                    fileLocation = fileLocation + PackageUtility.TempLocationSubfolder;
                 }
                 catch (System.Exception)
                 {
@@ -294,7 +294,7 @@ namespace BrineRia.IxriLio.OXML.Converters.PresentationML.Utilities
                 try
                 {
                     PackageUtility.RmGetProcessTemp(out fileLocation);
-                    fileLocation = fileLocation + PackageUtility.TempLocation0;
+                    fileLocation = fileLocation + PackageUtility.TempLocationSubfolder;
                 }
                 catch (System.Exception)
                 {
